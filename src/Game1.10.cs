@@ -249,6 +249,7 @@ namespace BoDVIIPC
                         myMenu[mySys.currentmenu].SetXY(720, 110);
                         myMenu[mySys.currentmenu].ExtraBig();
                         myTextBox.Change("", "Begin a new game! An undead RPG adventure of epic proportions awaits!");
+                        FitBoxReal();
                         mySys.modeint = 1;
                     }
                     if (mySys.mode == "Map")

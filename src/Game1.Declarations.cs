@@ -1,10 +1,61 @@
+using System;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Media;
 
 namespace BoDVIIPC
 {
     public partial class Game1 : Game
     {
+        GraphicsDeviceManager graphics;
+        SpriteBatch spriteBatch;
+        SpriteFont font;
+        Random rand;
+        Color dangerColor, battleTextColor, dangerBoxColor, fadingColor;
+        string[] descline = new string[5];
+        string myButton = "";
+        bool[] controlDown = new bool[10], controlPressed = new bool[10];
+
+        internal GameSystem mySys;
+        internal Quest myQuest;
+        internal Character[] myChar = new Character[50];
+        internal Character fakeChar;
+        internal Monster[] myMonster = new Monster[12];
+        internal Attack[] myAttack = new Attack[17];
+        internal Menu[] myMenu = new Menu[16];
+        internal Living[] myLiving = new Living[50];
+        internal TextBox myTextBox;
+        internal Epitaph myEpitaph, myTempEpitaph;
+        internal Data[] myTempSave = new Data[5];
+        internal Obstructions myDungeon;
+        internal Battle myBattle;
+        internal Cutscene myCutscene;
+        internal Settings MySettings, TempSettings;
+        internal Credit[] MyCredits = new Credit[160];
+
+        VideoPlayer player;
+        Video video;
+        Texture2D videoTexture;
+        Song[] mySong = new Song[12];
+
+        ContentManager loadMapsA, loadMapsB;
+        Texture2D SpCurrentMapA, SpCurrentMapB;
+        Texture2D[] SpTitleMenu = new Texture2D[7];
+        Texture2D[] SpCharacters = new Texture2D[1];
+        Texture2D[] SpCutscenes = new Texture2D[20];
+        Texture2D SpArrow, SpBattleBackground, SpBlackPixel, SpWhitePixel, SpGrayGradiant, SpBoxArt, SpButtonScreen;
+        Texture2D SpCredits, SpEpitaph, SpLoading1, SpLoading2, SpMelbenix, SpIntroCut, SpEndingCut, SpTalk;
+        Texture2D SpMonsterNormalSane, SpMonsterHugeSane, SpVictory, SpLevelUp, SpDefeat, SpTargetA, SpTargetB;
+        Texture2D SpTextContinueArrow, SpScrollbar, SpScrollbarDiamond, SpScrollbarDown, SpScrollbarUp;
+        Texture2D SpStatusBoxDivider, SpStatusBoxPictureBoundary;
+        Texture2D SpDemP1, SpSaraP1, SpErikP1, SpLitaP1, SpVillagerP1, SpVillagerP2, SpMerchantP1, SpTrollP1;
+        Texture2D SpTrollChiefP1, SpGhostP1, SpGhostP2, SpSkullManP1, SpSkullManP2, SpFemaleZombP1, SpFemaleZombP2;
+        Texture2D SpSkeleKnightP1, SpReaper, SpRobot, SpImposterP1, SpTurretP1, SpDragonDuckP1, SpResearcherP1;
+        Texture2D SpUltEvil, SpOgreP1, SpSushiManP1;
+        SoundEffect SoOpenChest, SoSaveJingle, SoStairsDown, SoStairsUp;
+
         public void LetsTalk()
         {
             string nametext = "";

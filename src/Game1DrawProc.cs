@@ -110,7 +110,7 @@ namespace BoDVIIPC
                             mySys.fadescreen = 0;
                         }
                         else{
-                            fadingColor = new Color(mySys.fadecolorvalue, mySys.fadecolorvalue, mySys.fadecolorvalue, 255);
+                            fadingColor = new Color(mySys.fadecolorvalue, mySys.fadecolorvalue, mySys.fadecolorvalue, (byte)255);
                         }
                     break;
                 }

@@ -13,5 +13,11 @@ namespace BoDVIIPC
         public int[][] obstruction;
 
         public int[][,] map;
+
+        public int[][] animated;
+
+        public int[] mapwidth;
+
+        public int[] mapheight;
     }
 }

@@ -1,0 +1,6 @@
+namespace BoDVIIPC {
+	// The game mode whose status page shows the score: Score Attack.
+	enum GameCode {
+		battlewindow = 2
+	}
+}
