@@ -305,7 +305,6 @@ namespace BoDVIIPC
             myChar[3].HPUp = 14; myChar[3].MPUp = 3;
 
             myQuest.map = 55;
-            mySys.version = myTempSave[mySys.whichSave].version;
             mySys.newmap = myTempSave[mySys.whichSave].newmap;
             mySys.newx = myTempSave[mySys.whichSave].newx;
             mySys.newy = myTempSave[mySys.whichSave].newy;
@@ -337,7 +336,7 @@ namespace BoDVIIPC
             {
                 myQuest.equipmentArm[i] = myTempSave[mySys.whichSave].equipmentArm[i];
             }
-            if (mySys.version >= 2)
+            if (myTempSave[mySys.whichSave].version >= 2)
             {
                 for (int i = 50; i < 100; i++)
                 {

@@ -434,6 +434,11 @@ namespace BoDVIIPC
                             {
                                 myTempSave[mySys.whichSave].reputation[i] = myQuest.reputation[i];
                             }
+                            for (int i = 0; i < 100; i++)
+                            {
+                                myTempSave[mySys.whichSave].equipmentWep[i] = myQuest.equipmentWep[i];
+                                myTempSave[mySys.whichSave].equipmentArm[i] = myQuest.equipmentArm[i];
+                            }
                             for (int i = 0; i < 20; i++)
                             {
                                 myTempSave[mySys.whichSave].LV[i] = myChar[i].LV;
@@ -474,6 +479,7 @@ namespace BoDVIIPC
                                 myTempSave[mySys.whichSave].FireBoost[i] = myChar[i].FireBoost;
                                 myTempSave[mySys.whichSave].AquaBoost[i] = myChar[i].AquaBoost;
                                 myTempSave[mySys.whichSave].ElecBoost[i] = myChar[i].ElecBoost;
+                                myTempSave[mySys.whichSave].EarthBoost[i] = myChar[i].EarthBoost;
                                 myTempSave[mySys.whichSave].WindBoost[i] = myChar[i].WindBoost;
                                 myTempSave[mySys.whichSave].DarkBoost[i] = myChar[i].DarkBoost;
                                 myTempSave[mySys.whichSave].LightBoost[i] = myChar[i].LightBoost;

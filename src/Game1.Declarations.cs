@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
 namespace BoDVIIPC
@@ -17,6 +18,8 @@ namespace BoDVIIPC
         string[] descline = new string[5];
         string myButton = "";
         bool[] controlDown = new bool[10], controlPressed = new bool[10];
+        KeyboardState keyState, oldKeyState;
+        GamePadState padState, oldPadState;
 
         internal GameSystem mySys;
         internal Quest myQuest;

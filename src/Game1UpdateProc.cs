@@ -63,6 +63,13 @@ namespace BoDVIIPC
             mySys.testingmonster = 9999;
             mySys.version = 3;
             mySys.mode = "Title";
+            mySys.VisualEffect = 10;
+            mySys.fadecolorvalue = 255;
+            MySettings.volume = 10;
+            MySettings.soundeffectvolume = 10;
+            MySettings.screenwidth = 1280;
+            MySettings.screenheight = 720;
+            player = new VideoPlayer();
 
             base.Initialize();
         }
@@ -144,46 +151,450 @@ namespace BoDVIIPC
             }
             MediaPlayer.IsRepeating = true;
 
+            video = new Video(Content.Load<Texture2D>("Pictures/IntroVideo"), TimeSpan.FromSeconds(3));
+
             StorageDevice.BeginShowSelector(LoadSettings, null);
-            StorageDevice.BeginShowSelector(StorageDeviceSelectedreadAll, null);
+            ApplySettings();
         }
 
         protected override void Update(GameTime gameTime)
         {
             ReadControls(Keyboard.GetState(), GamePad.GetState(PlayerIndex.One));
 
-            if (mySys.newSong != mySys.currentsong)
+            // With battle music off, the song playing goes on through a battle.
+            bool battleMusic = mySys.mode == "Battle" || mySys.VisualEffect == 3;
+            if (mySys.newSong != mySys.currentsong && !(battleMusic && MySettings.skipbattlemusic))
             {
                 mySys.currentsong = mySys.newSong;
                 MediaPlayer.Play(mySong[mySys.newSong]);
             }
 
+            UpdateMode();
+            base.Update(gameTime);
+        }
+
+        // What the controls read this frame do in the current mode.
+        public void UpdateMode()
+        {
             switch (mySys.mode)
             {
                 case "Title":
                     UpdateTitle();
                     break;
             }
-
-            base.Update(gameTime);
         }
 
         public void UpdateTitle()
         {
-            if (mySys.modeint == 1)
+            Menu menu = myMenu[mySys.currentmenu];
+            if (mySys.modeint != 26 && mySys.modeint != 28 && mySys.modeint != 9)
             {
                 if (controlPressed[0])
-                    myMenu[mySys.currentmenu].MoveCursor(-1);
+                    menu.MoveCursor(-1);
                 if (controlPressed[1])
-                    myMenu[mySys.currentmenu].MoveCursor(1);
-                if (controlPressed[5])
-                {
-                    switch (myMenu[mySys.currentmenu].current)
+                    menu.MoveCursor(1);
+            }
+            switch (mySys.modeint)
+            {
+                case 0:
+                    if (mySys.VisualEffect == 0 && controlPressed[5])
+                        StorageDevice.BeginShowSelector(StorageDeviceSelectedreadAll, null);
+                    break;
+                case 1:
+                    if (controlPressed[5])
                     {
-                        case 4:
-                            Exit();
-                            break;
+                        switch (menu.current)
+                        {
+                            case 0:
+                                ShowTitleMenu(10, "Choose the difficulty.", "Normal", "Hard", "Easy", "Insanity");
+                                break;
+                            case 1:
+                                ShowSaveSlots();
+                                break;
+                            case 2:
+                                mySys.modeint = 8;
+                                break;
+                            case 3:
+                                ShowOptions();
+                                break;
+                            case 4:
+                                Exit();
+                                break;
+                        }
                     }
+                    break;
+                case 3:
+                    if (controlPressed[0] || controlPressed[1])
+                        DetermineSaveDescriptions();
+                    if (controlPressed[5] && myTempSave[menu.current].exists)
+                    {
+                        mySys.whichSave = menu.current;
+                        LetsActuallyLoad();
+                    }
+                    if (controlPressed[6])
+                        StorageDevice.BeginShowSelector(StorageDeviceSelectedreadAll, null);
+                    break;
+                case 10:
+                    if (controlPressed[5])
+                    {
+                        mySys.difficulty = menu.current + 1;
+                        // Score Attack is unlocked once an epitaph shows the game was beaten.
+                        if (myEpitaph.achievements[0] > 0)
+                            ShowTitleMenu(14, "Save the epitaphs you've earned & play again for the best score!", "Story", "Score Attack");
+                        else
+                            StartNewGame(1);
+                    }
+                    if (controlPressed[6])
+                        StorageDevice.BeginShowSelector(StorageDeviceSelectedreadAll, null);
+                    break;
+                case 14:
+                    if (controlPressed[5])
+                        StartNewGame(menu.current + 1);
+                    if (controlPressed[6])
+                        ShowTitleMenu(10, "Choose the difficulty.", "Normal", "Hard", "Easy", "Insanity");
+                    break;
+                case 5:
+                case 8:
+                case 13:
+                case 29:
+                    if (controlPressed[5] || controlPressed[6])
+                        StorageDevice.BeginShowSelector(StorageDeviceSelectedreadAll, null);
+                    break;
+                case 15:
+                    UpdateOptions(menu);
+                    break;
+                case 9:
+                    if (controlPressed[5] || controlPressed[6])
+                        ShowOptions();
+                    break;
+                case 25:
+                    if (controlPressed[2] || controlPressed[3])
+                        mySys.whichcontrolcustomize = 1 - mySys.whichcontrolcustomize;
+                    if (controlPressed[5])
+                        StartCustomizing();
+                    if (controlPressed[6])
+                        ShowOptions();
+                    break;
+                case 26:
+                    UpdateCustomizing();
+                    break;
+                case 27:
+                    if (controlPressed[5])
+                        ShowBestiaryGroup(menu.current);
+                    if (controlPressed[6])
+                        ShowOptions();
+                    break;
+                case 28:
+                    UpdateBestiaryMonster(menu);
+                    break;
+            }
+        }
+
+        public void ShowTitleMenu(int modeint, string text, params string[] choices)
+        {
+            myMenu[mySys.currentmenu].Reset();
+            myMenu[mySys.currentmenu].UpDown(choices);
+            myMenu[mySys.currentmenu].SetXY(720, 110);
+            myTextBox.Change("", text);
+            FitBoxReal();
+            mySys.modeint = modeint;
+        }
+
+        public void ShowSaveSlots()
+        {
+            myMenu[mySys.currentmenu].Reset();
+            myMenu[mySys.currentmenu].UpDown("Slot A", "Slot B", "Slot C", "Slot D", "Slot E");
+            myMenu[mySys.currentmenu].SetXY(720, 110);
+            DetermineSaveDescriptions();
+            mySys.modeint = 3;
+        }
+
+        // Starting gold, potions, 1-Ups, and the battles left in each of the 14 areas.
+        static readonly int[] NewGameTable = { 50, 3, 1, 10, 12, 12, 14, 14, 14, 16, 16, 16, 18, 20, 20, 14, 12 };
+
+        // A new game: DEM alone, with his first sword and shield, entering the Troll Cave where page 0 begins.
+        public void StartNewGame(int gamemode)
+        {
+            for (int i = 0; i < 50; i++)
+                myChar[i].Reset();
+            myChar[0].InitiateChar("DEM", 4);
+            myChar[0].WeaponNumber = 0;
+            myChar[0].ArmorNumber = 20;
+            myChar[0].EquipmentEffect(false);
+            myChar[0].IsInParty = true;
+            myQuest = new Quest();
+            myQuest.party[0] = 0;
+            for (int i = 1; i < 4; i++)
+                myQuest.party[i] = 49;
+            myQuest.equipmentWep[0] = 1;
+            myQuest.equipmentArm[20] = 1;
+            myQuest.gold = NewGameTable[0];
+            myQuest.healthpotion = NewGameTable[1];
+            myQuest.OneUp = NewGameTable[2];
+            for (int i = 0; i < 14; i++)
+            {
+                if (gamemode != 2)
+                    myQuest.reputation[i] = NewGameTable[3 + i];
+            }
+            mySys.gamemode = gamemode;
+            mySys.IsFlying = false;
+            myQuest.map = 55;
+            mySys.newmap = 0;
+            mySys.newx = 6;
+            mySys.newy = 47;
+            LoadNewMap();
+            mySys.mode = "Map";
+            mySys.controlmode = "Move";
+            SwitchMap();
+        }
+
+        static readonly string[] ScreenSizes = { "640x360", "1280x720", "1920x1080" };
+
+        public void ShowOptions()
+        {
+            int current = myMenu[mySys.currentmenu].current, top = myMenu[mySys.currentmenu].topChoice;
+            bool rebuilt = mySys.modeint == 15;
+            string onOff = MySettings.isFullScreen ? "On" : "Off";
+            ShowTitleMenu(15, "Left/Right change a setting. Cancel saves the settings.", "Controls",
+                "Music Volume " + MySettings.volume, "Sound Volume " + MySettings.soundeffectvolume, "Full Screen " + onOff,
+                "Screen Size " + MySettings.screenwidth + "x" + MySettings.screenheight,
+                "Battle Music " + (MySettings.skipbattlemusic ? "Off" : "On"), "Bestiary", "Credits");
+            if (rebuilt)
+            {
+                myMenu[mySys.currentmenu].current = current;
+                myMenu[mySys.currentmenu].topChoice = top;
+            }
+        }
+
+        internal void UpdateOptions(Menu menu)
+        {
+            int change = 0;
+            if (controlPressed[2])
+                change = -1;
+            if (controlPressed[3])
+                change = 1;
+            switch (menu.current + menu.topChoice)
+            {
+                case 1:
+                    MySettings.volume = MathHelper.Clamp(MySettings.volume + change, 0, 10);
+                    break;
+                case 2:
+                    MySettings.soundeffectvolume = MathHelper.Clamp(MySettings.soundeffectvolume + change, 0, 10);
+                    break;
+                case 3:
+                    if (change != 0)
+                        MySettings.isFullScreen = !MySettings.isFullScreen;
+                    break;
+                case 4:
+                    int size = Array.IndexOf(ScreenSizes, MySettings.screenwidth + "x" + MySettings.screenheight);
+                    size = MathHelper.Clamp(size + change, 0, ScreenSizes.Length - 1);
+                    MySettings.screenwidth = int.Parse(ScreenSizes[size].Split('x')[0]);
+                    MySettings.screenheight = int.Parse(ScreenSizes[size].Split('x')[1]);
+                    break;
+                case 5:
+                    if (change != 0)
+                        MySettings.skipbattlemusic = !MySettings.skipbattlemusic;
+                    break;
+            }
+            if (change != 0)
+            {
+                ApplySettings();
+                ShowOptions();
+            }
+            if (controlPressed[5])
+            {
+                switch (menu.current + menu.topChoice)
+                {
+                    case 0:
+                        mySys.whichcontrolcustomize = 1;
+                        CopySettings(MySettings, TempSettings);
+                        mySys.modeint = 25;
+                        break;
+                    case 6:
+                        ShowTitleMenu(27, "", "Medium A", "Medium B", "Small", "Large & Huge");
+                        break;
+                    case 7:
+                        LoadCredits();
+                        mySys.CameraY = -720;
+                        mySys.CameraYMove = 1;
+                        mySys.modeint = 9;
+                        break;
+                }
+            }
+            if (controlPressed[6])
+                StorageDevice.BeginShowSelector(SaveSettings, null);
+        }
+
+        // The volumes, the full screen and the window size that MySettings holds.
+        public void ApplySettings()
+        {
+            MediaPlayer.Volume = MySettings.volume * 0.1f;
+            SoundEffect.MasterVolume = MySettings.soundeffectvolume * 0.1f;
+            if (MySettings.screenwidth > 0 && MySettings.screenheight > 0)
+            {
+                graphics.PreferredBackBufferWidth = MySettings.screenwidth;
+                graphics.PreferredBackBufferHeight = MySettings.screenheight;
+            }
+            graphics.IsFullScreen = MySettings.isFullScreen;
+            graphics.ApplyChanges();
+        }
+
+        internal void CopySettings(Settings from, Settings to)
+        {
+            to.CustomUp = from.CustomUp; to.CustomDown = from.CustomDown; to.CustomLeft = from.CustomLeft; to.CustomRight = from.CustomRight;
+            to.CustomRunToggle = from.CustomRunToggle; to.CustomConfirm = from.CustomConfirm; to.CustomCancel = from.CustomCancel;
+            to.CustomMenu = from.CustomMenu; to.CustomFly = from.CustomFly; to.CustomQuitMenu = from.CustomQuitMenu;
+            to.CustomXToggleRun = from.CustomXToggleRun; to.CustomXConfirm = from.CustomXConfirm; to.CustomXCancel = from.CustomXCancel;
+            to.CustomXMenu = from.CustomXMenu; to.CustomXFly = from.CustomXFly; to.CustomXQuitMenu = from.CustomXQuitMenu;
+        }
+
+        // Customising asks for each binding in turn, starting from none.
+        public void StartCustomizing()
+        {
+            mySys.whichcustomizestep = 0;
+            for (int step = 0; step < 10; step++)
+                SetKeyboardBinding(step, Keys.F24);
+            for (int step = 0; step < 6; step++)
+                SetControllerBinding(step, Buttons.RightStick);
+            mySys.modeint = 26;
+        }
+
+        public void UpdateCustomizing()
+        {
+            if (mySys.whichcontrolcustomize == 1)
+            {
+                foreach (Keys key in keyState.GetPressedKeys())
+                {
+                    if (oldKeyState.IsKeyUp(key) && key != Keys.F24)
+                    {
+                        CheckDuplicatesKeyboard(key);
+                        SetKeyboardBinding(mySys.whichcustomizestep, key);
+                        mySys.whichcustomizestep++;
+                        break;
+                    }
+                }
+                if (mySys.whichcustomizestep == 10)
+                {
+                    CopySettings(TempSettings, MySettings);
+                    MySettings.usecustomkeyboardcontrols = true;
+                    mySys.modeint = 25;
+                }
+            }
+            else
+            {
+                foreach (Buttons button in Enum.GetValues(typeof(Buttons)))
+                {
+                    if (padState.IsButtonDown(button) && oldPadState.IsButtonUp(button) && button != Buttons.RightStick)
+                    {
+                        CheckDuplicatesController(button);
+                        SetControllerBinding(mySys.whichcustomizestep, button);
+                        mySys.whichcustomizestep++;
+                        break;
+                    }
+                }
+                if (mySys.whichcustomizestep == 6)
+                {
+                    CopySettings(TempSettings, MySettings);
+                    MySettings.usecustomcontrollercontrols = true;
+                    mySys.modeint = 25;
+                }
+            }
+        }
+
+        public void SetKeyboardBinding(int step, Keys key)
+        {
+            switch (step)
+            {
+                case 0: TempSettings.CustomUp = key; break;
+                case 1: TempSettings.CustomDown = key; break;
+                case 2: TempSettings.CustomLeft = key; break;
+                case 3: TempSettings.CustomRight = key; break;
+                case 4: TempSettings.CustomRunToggle = key; break;
+                case 5: TempSettings.CustomConfirm = key; break;
+                case 6: TempSettings.CustomCancel = key; break;
+                case 7: TempSettings.CustomMenu = key; break;
+                case 8: TempSettings.CustomFly = key; break;
+                case 9: TempSettings.CustomQuitMenu = key; break;
+            }
+        }
+
+        public void SetControllerBinding(int step, Buttons button)
+        {
+            switch (step)
+            {
+                case 0: TempSettings.CustomXToggleRun = button; break;
+                case 1: TempSettings.CustomXConfirm = button; break;
+                case 2: TempSettings.CustomXCancel = button; break;
+                case 3: TempSettings.CustomXMenu = button; break;
+                case 4: TempSettings.CustomXFly = button; break;
+                case 5: TempSettings.CustomXQuitMenu = button; break;
+            }
+        }
+
+        // The monsters of a bestiary group: medium ones by number below and above 53, small (1000s), large and huge (2000s, 3000s).
+        static readonly int[] BestiaryGroupStart = { 0, 53, 1000, 2000, 4000 };
+
+        public void ShowBestiaryGroup(int group)
+        {
+            Menu menu = myMenu[mySys.currentmenu];
+            menu.Reset();
+            int count = 0;
+            for (int id = BestiaryGroupStart[group]; id < BestiaryGroupStart[group + 1]; id++)
+            {
+                myMonster[0].CreateMonster(id);
+                if (myMonster[0].name != "")
+                {
+                    menu.choices[count] = myMonster[0].name;
+                    menu.choiceints[count] = id;
+                    count++;
+                }
+            }
+            if (count == 0)
+            {
+                ShowTitleMenu(27, "No monsters of this kind.", "Medium A", "Medium B", "Small", "Large & Huge");
+                myMenu[mySys.currentmenu].current = group;
+                return;
+            }
+            menu.bottomChoice = count - 1;
+            menu.SetXY(180, 110);
+            mySys.bestiarysanity = true;
+            myMonster[0].CreateMonster(menu.choiceints[0]);
+            myMonster[0].sanity = true;
+            mySys.modeint = 28;
+        }
+
+        internal void UpdateBestiaryMonster(Menu menu)
+        {
+            if (controlPressed[0] || controlPressed[1])
+            {
+                menu.MoveCursor(controlPressed[0] ? -1 : 1);
+                myMonster[0].CreateMonster(menu.choiceints[menu.current + menu.topChoice]);
+                myMonster[0].sanity = mySys.bestiarysanity;
+            }
+            if (controlPressed[2] || controlPressed[3])
+            {
+                mySys.bestiarysanity = !mySys.bestiarysanity;
+                myMonster[0].sanity = mySys.bestiarysanity;
+            }
+            if (controlPressed[6])
+                ShowTitleMenu(27, "", "Medium A", "Medium B", "Small", "Large & Huge");
+        }
+
+        // The credits file: one line a credit, a role starting with "# " (drawn underlined), each a row further down.
+        public void LoadCredits()
+        {
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(TitleContainer.OpenStream("Content/Credits.txt")))
+            {
+                for (int i = 0; i < 160; i++)
+                {
+                    string line = reader.ReadLine();
+                    MyCredits[i] = new Credit();
+                    if (line == null)
+                        continue;
+                    MyCredits[i].type = line.StartsWith("# ") ? 1 : 0;
+                    MyCredits[i].name = MyCredits[i].type == 1 ? line.Substring(2) : line;
+                    MyCredits[i].xcor = 640 - (int)font.MeasureString(MyCredits[i].name).X / 2;
+                    MyCredits[i].ycor = 60 * i;
                 }
             }
         }
@@ -192,6 +603,10 @@ namespace BoDVIIPC
         // whichcustomizestep numbers the keys: Up, Down, Left, Right, Run, Confirm, Cancel, Menu, Fly, Quit.
         public void ReadControls(KeyboardState keys, GamePadState pad)
         {
+            oldKeyState = keyState;
+            oldPadState = padState;
+            keyState = keys;
+            padState = pad;
             for (int control = 0; control < 10; control++)
             {
                 bool keyDown = false, buttonDown = false;

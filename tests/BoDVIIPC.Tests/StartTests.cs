@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -11,11 +9,8 @@ namespace BoDVIIPC.Tests
         [Fact]
         public void StartReachesTheTitleMenu()
         {
-            Environment.SetEnvironmentVariable("BODVIIPC_SAVE_DIR", Path.Combine(Path.GetTempPath(), "bodviipc-tests", Guid.NewGuid().ToString()));
-            using (Game1 game = new Game1())
+            using (Game1 game = GameFixture.StartAtTitleMenu())
             {
-                game.RunOneFrame();
-
                 Assert.Equal("Title", game.mySys.mode);
                 Assert.Equal(1, game.mySys.modeint);
                 Assert.Equal(new[] { "New Game", "Continue", "Epitaphs", "Options & Credits", "Quit", "" },
