@@ -20,6 +20,7 @@ namespace BoDVIIPC
         bool[] controlDown = new bool[10], controlPressed = new bool[10];
         KeyboardState keyState, oldKeyState;
         GamePadState padState, oldPadState;
+        bool runToggled;
 
         internal GameSystem mySys;
         internal Quest myQuest;

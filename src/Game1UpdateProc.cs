@@ -181,7 +181,100 @@ namespace BoDVIIPC
                 case "Title":
                     UpdateTitle();
                     break;
+                case "Map":
+                    UpdateMap();
+                    break;
             }
+        }
+
+        public void UpdateMap()
+        {
+            if (controlPressed[4])
+                runToggled = !runToggled;
+            mySys.holdB = controlDown[6] != runToggled;
+            switch (mySys.controlmode)
+            {
+                case "Move":
+                    if (!mySys.canMove || mySys.VisualEffect != 0 || mySys.scrollstage != 0 || myLiving[0].scrollchar != 0)
+                        break;
+                    // facing: 0 down, 1 up, 2 left, 3 right
+                    int[] stepx = { 0, 0, -1, 1 }, stepy = { 1, -1, 0, 0 };
+                    if (controlPressed[5])
+                    {
+                        int facing = myLiving[0].facing;
+                        ACheckForEvent(myQuest.cordinates[1] + stepx[facing], myQuest.cordinates[0] + stepy[facing]);
+                        break;
+                    }
+                    int direction = controlDown[1] ? 0 : controlDown[0] ? 1 : controlDown[2] ? 2 : controlDown[3] ? 3 : 99;
+                    if (direction != 99)
+                        StartStep(direction, stepx[direction], stepy[direction]);
+                    break;
+                case "Menu":
+                    if (controlPressed[0])
+                        myMenu[mySys.currentmenu].MoveCursor(-1);
+                    if (controlPressed[1])
+                        myMenu[mySys.currentmenu].MoveCursor(1);
+                    if (controlPressed[5])
+                        UpdatePrompt(myMenu[mySys.currentmenu].current + myMenu[mySys.currentmenu].topChoice);
+                    break;
+                case "Talk":
+                    if (controlPressed[5] && mySys.VisualEffect == 0)
+                    {
+                        if (myTextBox.line[myTextBox.startLine + myTextBox.maxLines] != "")
+                            myTextBox.startLine += myTextBox.maxLines;
+                        else
+                            DialogueFlow();
+                        if (mySys.finishmessage && mySys.controlmode == "Talk")
+                            mySys.controlmode = "Move";
+                    }
+                    break;
+            }
+        }
+
+        // The prompts dialogue opens: "see the controls?" (16; 21 shows them), then the PC controls pages from 306.
+        public void UpdatePrompt(int choice)
+        {
+            switch (mySys.modeint)
+            {
+                case 16:
+                    myMenu[mySys.currentmenu].Reset();
+                    if (choice == 0)
+                        mySys.modeint = 21;
+                    else
+                        QuickDialogue(6);
+                    break;
+                case 21:
+                    myMenu[mySys.currentmenu].Reset();
+                    QuickDialogue(306);
+                    break;
+            }
+        }
+
+        // One step of the hero, which Draw scrolls and ends in CheckForEvent; each follower steps to where the one before stood.
+        public void StartStep(int direction, int dx, int dy)
+        {
+            string[] directions = { "Down", "Up", "Left", "Right" };
+            myLiving[0].facing = direction;
+            int x = myQuest.cordinates[1] + dx, y = myQuest.cordinates[0] + dy;
+            bool wraps = myQuest.map == 2 || myQuest.map == 94;
+            if (!wraps && (x < 0 || y < 0 || x >= myDungeon.mapwidth[myQuest.map] || y >= myDungeon.mapheight[myQuest.map]))
+                return;
+            for (int i = 3; i > 0; i--)
+            {
+                int fx = myLiving[i - 1].coordinates[0] - myLiving[i].coordinates[0];
+                int fy = myLiving[i - 1].coordinates[1] - myLiving[i].coordinates[1];
+                if (myLiving[i].which == 1000 || (fx == 0 && fy == 0))
+                    continue;
+                myLiving[i].moving = fy > 0 ? 0 : fy < 0 ? 1 : fx < 0 ? 2 : 3;
+                myLiving[i].facing = myLiving[i].moving;
+                myLiving[i].scrollchar = 12;
+            }
+            myLiving[0].moving = direction;
+            myLiving[0].scrollchar = 12;
+            myLiving[0].destination[0] = myLiving[0].coordinates[0] + dx;
+            myLiving[0].destination[1] = myLiving[0].coordinates[1] + dy;
+            mySys.scrolldirection = directions[direction];
+            mySys.scrollstage = 12;
         }
 
         public void UpdateTitle()
