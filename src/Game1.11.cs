@@ -813,11 +813,11 @@ namespace BoDVIIPC
                     break;
 
                 case 23:    // City of Death
-                    if (whichone == 4 && myQuest.story != 11)
+                    if (whichone == 4 && myQuest.story <= 11)
                     {
                         QuickDialogue(138);
                     }
-                    if (whichone == 4 && myQuest.story == 11)
+                    if (whichone == 4 && myQuest.story >= 12)
                     {
                         QuickDialogue(148);
                     }

@@ -602,7 +602,7 @@ namespace BoDVIIPC
                 myMonster[a].MagKaja = 1;
                 myMonster[a].AgiKaja = 1;
                 myMonster[a].DefKaja = 1;
-                myMonster[a].DefKaja = 1;
+                myMonster[a].MDefKaja = 1;
                 myMonster[a].ClearAllPersonalEffect();
                 myMonster[a].Cure();
             }

@@ -261,7 +261,7 @@ namespace BoDVIIPC
                         if (CheckLocation(19, 15))
                             SetLocation(11, 11, 3);
                         if (myQuest.cordinates[0] == 0)
-                            SetLocation(12, 16, 38);
+                            SetLocation(12, 16, 37);
                         if (CheckLocation(5, 59))
                             SaveSpot();
 
@@ -624,7 +624,7 @@ namespace BoDVIIPC
                                         mySys.battle = 1002;
                                     if (myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 35 ||
                                         myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 45 ||
-                                        myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 45 ||
+                                        myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 46 ||
                                          myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 195 ||
                                           myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 206 ||
                                            myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 247 ||
@@ -642,7 +642,7 @@ namespace BoDVIIPC
                                         myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 47)
                                         mySys.battle = 1003;
                                 }
-                                if ((myQuest.cordinates[1] > 83 && myQuest.cordinates[1] >= 48) || (myQuest.cordinates[1] >= 140 && myQuest.cordinates[0] >= 44))
+                                if ((myQuest.cordinates[1] > 83 && myQuest.cordinates[0] >= 48) || (myQuest.cordinates[1] >= 140 && myQuest.cordinates[0] >= 44))
                                 {
                                     mySys.battle = 1005;
                                     if (myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 7 ||
@@ -653,7 +653,7 @@ namespace BoDVIIPC
                                         mySys.battle = 1006;
                                     if (myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 35 ||
                                         myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 45 ||
-                                        myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 45 ||
+                                        myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 46 ||
                                          myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 195 ||
                                           myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 206 ||
                                            myDungeon.map[myQuest.map][myQuest.cordinates[0], myQuest.cordinates[1]] == 247 ||
