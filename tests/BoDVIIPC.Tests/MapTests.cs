@@ -56,5 +56,70 @@ namespace BoDVIIPC.Tests
                 Assert.Equal(0, game.mySys.scrollstage);
             }
         }
+        // Enters a map the way LetsActuallyLoad does, with the hero at (x, y) facing down.
+        static void Place(Game1 game, int map, int x, int y, int story)
+        {
+            game.myQuest.story = story;
+            game.mySys.newmap = map;
+            game.mySys.newx = x;
+            game.mySys.newy = y;
+            game.LoadNewMap();
+            game.SwitchMap();
+            game.mySys.controlmode = "Move";
+            game.myLiving[0].facing = 0;
+        }
+
+        static void RunFramesUntil(Game1 game, System.Func<bool> done)
+        {
+            for (int frame = 0; frame < 300 && !done(); frame++)
+                game.RunOneFrame();
+        }
+
+        [Fact]
+        public void WalkingOntoAWarpChangesTheMap()
+        {
+            using (Game1 game = NewGame())
+            {
+                Place(game, 0, 6, 47, 2);
+                GameFixture.Press(game, Keys.Down);
+                RunFramesUntil(game, () => game.myQuest.map == 2 && game.mySys.VisualEffect == 0);
+                Assert.Equal(2, game.myQuest.map);
+                Assert.Equal(new[] { 81, 39 }, game.myQuest.cordinates);
+                Assert.Equal("Move", game.mySys.controlmode);
+            }
+        }
+
+        [Fact]
+        public void ExaminingAChestGivesItsItemOnce()
+        {
+            using (Game1 game = NewGame())
+            {
+                Place(game, 0, 11, 21, 2);
+                int gold = game.myQuest.gold;
+                GameFixture.Press(game, Keys.Z);
+                Assert.Equal(gold + 200, game.myQuest.gold);
+                Assert.Equal("You got 200 Gold!", game.myTextBox.line[0]);
+                GameFixture.Press(game, Keys.Z);
+                Assert.Equal("Move", game.mySys.controlmode);
+                GameFixture.Press(game, Keys.Z);
+                Assert.Equal(gold + 200, game.myQuest.gold);
+                Assert.Equal("The chest is empty.", game.myTextBox.line[0]);
+            }
+        }
+
+        [Fact]
+        public void AStepCountOfZeroStartsABattleOnTheWorldMap()
+        {
+            using (Game1 game = NewGame())
+            {
+                Place(game, 2, 39, 70, 4);
+                Assert.NotEqual(999, game.mySys.stepsToBattle);
+                game.mySys.stepsToBattle = 2;
+                GameFixture.Press(game, Keys.Down);
+                RunFramesUntil(game, () => game.mySys.mode == "Battle");
+                Assert.Equal("Battle", game.mySys.mode);
+                Assert.InRange(game.mySys.battle, 1001, 1013);
+            }
+        }
     }
 }
