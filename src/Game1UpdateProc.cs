@@ -299,7 +299,7 @@ namespace BoDVIIPC
                         switch (menu.current)
                         {
                             case 0:
-                                ShowTitleMenu(10, "Choose the difficulty.", "Normal", "Hard", "Easy", "Insanity");
+                                ShowDifficulties();
                                 break;
                             case 1:
                                 ShowSaveSlots();
@@ -344,7 +344,7 @@ namespace BoDVIIPC
                     if (controlPressed[5])
                         StartNewGame(menu.current + 1);
                     if (controlPressed[6])
-                        ShowTitleMenu(10, "Choose the difficulty.", "Normal", "Hard", "Easy", "Insanity");
+                        ShowDifficulties();
                     break;
                 case 5:
                 case 8:
@@ -391,6 +391,16 @@ namespace BoDVIIPC
             myTextBox.Change("", text);
             FitBoxReal();
             mySys.modeint = modeint;
+        }
+
+        public void ShowDifficulties()
+        {
+            ShowTitleMenu(10, "Choose the difficulty.", "Normal", "Hard", "Easy", "Insanity");
+        }
+
+        public void ShowBestiaryGroups(string text)
+        {
+            ShowTitleMenu(27, text, "Medium A", "Medium B", "Small", "Large & Huge");
         }
 
         public void ShowSaveSlots()
@@ -504,7 +514,7 @@ namespace BoDVIIPC
                         mySys.modeint = 25;
                         break;
                     case 6:
-                        ShowTitleMenu(27, "", "Medium A", "Medium B", "Small", "Large & Huge");
+                        ShowBestiaryGroups("");
                         break;
                     case 7:
                         LoadCredits();
@@ -644,7 +654,7 @@ namespace BoDVIIPC
             }
             if (count == 0)
             {
-                ShowTitleMenu(27, "No monsters of this kind.", "Medium A", "Medium B", "Small", "Large & Huge");
+                ShowBestiaryGroups("No monsters of this kind.");
                 myMenu[mySys.currentmenu].current = group;
                 return;
             }
@@ -670,7 +680,7 @@ namespace BoDVIIPC
                 myMonster[0].sanity = mySys.bestiarysanity;
             }
             if (controlPressed[6])
-                ShowTitleMenu(27, "", "Medium A", "Medium B", "Small", "Large & Huge");
+                ShowBestiaryGroups("");
         }
 
         // The credits file: one line a credit, a role starting with "# " (drawn underlined), each a row further down.
