@@ -1347,6 +1347,7 @@ namespace BoDVIIPC
                 TechName[num] = "";
                 SpellName[num] = "";
                 UniteName[num] = "";
+                PassiveNames[num] = "";
                 UniteTeamMate[num] = 0;
                 num++;
             }

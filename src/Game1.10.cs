@@ -283,7 +283,7 @@ namespace BoDVIIPC
                 myMenu[mySys.currentmenu].Reset();
                 myTextBox.Change("", "Sorry, there was an error loading your data. A storage device is necessary to play.", "Please try again.");
                 FitBoxReal();
-                mySys.modeint = 13;
+                mySys.modeint = mySys.mode == "Map" ? 2 : 13;
             }
         }
 

@@ -31,7 +31,7 @@ namespace BoDVIIPC
 
             // Convert the string of the weapon to
             // a value in my values.
-            int numequip = 0;
+            int numequip = 999;
             if (equi == "Sword")
             {
                 numequip = 0;
@@ -261,7 +261,7 @@ namespace BoDVIIPC
                 temptext[1] += Convert.ToString(fakeChar.AgiPower);
                 first = false;
             }
-            if (fakeChar.DefPower != 0)
+            if (fakeChar.DefPower > 0)
             {
                 if (first == false)
                 {
@@ -394,7 +394,7 @@ namespace BoDVIIPC
                 temptext[2] += "Light +50%.";
                 first = false;
             }
-            if (fakeChar.DefPower < 0)
+            if (fakeChar.MDefPower < 0)
             {
                 if (first == false)
                 {

@@ -199,6 +199,7 @@ namespace BoDVIIPC
                         break;
                     // facing: 0 down, 1 up, 2 left, 3 right
                     int[] stepx = { 0, 0, -1, 1 }, stepy = { 1, -1, 0, 0 };
+                    if (controlPressed[7]) { ShowPauseMenu(0); break; }
                     if (controlPressed[5])
                     {
                         int facing = myLiving[0].facing;
@@ -210,12 +211,7 @@ namespace BoDVIIPC
                         StartStep(direction, stepx[direction], stepy[direction]);
                     break;
                 case "Menu":
-                    if (controlPressed[0])
-                        myMenu[mySys.currentmenu].MoveCursor(-1);
-                    if (controlPressed[1])
-                        myMenu[mySys.currentmenu].MoveCursor(1);
-                    if (controlPressed[5])
-                        UpdatePrompt(myMenu[mySys.currentmenu].current + myMenu[mySys.currentmenu].topChoice);
+                    UpdateMenu();
                     break;
                 case "Talk":
                     if (controlPressed[5] && mySys.VisualEffect == 0)
@@ -227,25 +223,6 @@ namespace BoDVIIPC
                         if (mySys.finishmessage && mySys.controlmode == "Talk")
                             mySys.controlmode = "Move";
                     }
-                    break;
-            }
-        }
-
-        // The prompts dialogue opens: "see the controls?" (16; 21 shows them), then the PC controls pages from 306.
-        public void UpdatePrompt(int choice)
-        {
-            switch (mySys.modeint)
-            {
-                case 16:
-                    myMenu[mySys.currentmenu].Reset();
-                    if (choice == 0)
-                        mySys.modeint = 21;
-                    else
-                        QuickDialogue(6);
-                    break;
-                case 21:
-                    myMenu[mySys.currentmenu].Reset();
-                    QuickDialogue(306);
                     break;
             }
         }
