@@ -148,7 +148,7 @@ namespace BoDVIIPC
                     myAttack[attackslot].SetUp(1403, 1, 0, "", myChar[person].TrueStrength() * 5, 1, 20);
                     break;
                 case 1404: //Thief
-                    myAttack[attackslot].SetUp(1402, 100, 0, "", (int)(myChar[person].TrueStrength() * 1.25), 3, 25);
+                    myAttack[attackslot].SetUp(1404, 100, 0, "", (int)(myChar[person].TrueStrength() * 1.25), 3, 25);
                     break;
                     //Yuffie
                 case 2101: //Fire

@@ -562,7 +562,7 @@ namespace BoDVIIPC
                 myChar[myQuest.party[a]].Seal = 0;
                 myChar[myQuest.party[a]].Curse = 0;
 
-                if (myChar[myQuest.party[a]].HasIndividualEffect(5024) == true)
+                if (myChar[myQuest.party[a]].HasPassive(5024) == true)
                 {
                     myChar[myQuest.party[a]].Regenerate = 30;
                 }
@@ -582,11 +582,11 @@ namespace BoDVIIPC
                     myChar[myQuest.party[a]].EquipmentEffect(false);
                 }
 
-                if (myChar[myQuest.party[a]].HasPassive(5025) == true)
+                for (int b = 0; b < 4; b++)
                 {
-                    for (int b = 0; b < 4; b++)
+                    if (myChar[myQuest.party[b]].HasPassive(5025) == true)
                     {
-                        myChar[myQuest.party[b]].AddPersonalEffect(5025);
+                        myChar[myQuest.party[a]].AddPersonalEffect(5025);
                     }
                 }
 

@@ -59,6 +59,9 @@ namespace BoDVIIPC
         Texture2D SpSkeleKnightP1, SpReaper, SpRobot, SpImposterP1, SpTurretP1, SpDragonDuckP1, SpResearcherP1;
         Texture2D SpUltEvil, SpOgreP1, SpSushiManP1;
         SoundEffect SoOpenChest, SoSaveJingle, SoStairsDown, SoStairsUp;
+        // The actors of a battle round in the order they act (0-3 party slots, 4-15 monsters), and whose turn is next.
+        internal int[] turnorder = new int[16];
+        int turncount, turn;
 
         public void LetsTalk()
         {

@@ -184,6 +184,9 @@ namespace BoDVIIPC
                 case "Map":
                     UpdateMap();
                     break;
+                case "Battle":
+                    UpdateBattle();
+                    break;
             }
         }
 

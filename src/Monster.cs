@@ -1060,6 +1060,7 @@ namespace BoDVIIPC {
 				picture = 0;
 			}
 			Proper(prop, vw);
+			if (prop == false && name != "" && "AEIOU".IndexOf(name[0]) >= 0) VowelStart();
 			this.HP = this.MaxHP;
 		}
 		public void Evil() {
