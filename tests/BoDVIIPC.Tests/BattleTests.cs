@@ -8,9 +8,7 @@ namespace BoDVIIPC.Tests
         // A new game in the Troll Cave, with the battle entered the way the program enters it: the wipe, then DetermineBattle.
         static Game1 NewGameInBattle(int battle)
         {
-            Game1 game = GameFixture.StartAtTitleMenu();
-            GameFixture.Press(game, Keys.Z);
-            GameFixture.Press(game, Keys.Z);
+            Game1 game = GameFixture.NewGame();
             game.SpecialBattle(battle);
             RunEffects(game);
             GameFixture.Press(game, Keys.Z);

@@ -29,6 +29,28 @@ namespace BoDVIIPC.Tests
             return game;
         }
 
+        // A new game: the Troll Cave with page 0 shown.
+        public static Game1 NewGame()
+        {
+            Game1 game = StartAtTitleMenu();
+            Press(game, Keys.Z);
+            Press(game, Keys.Z);
+            return game;
+        }
+
+        // Enters a map the way LetsActuallyLoad does, with the hero at (x, y) facing down.
+        public static void Place(Game1 game, int map, int x, int y)
+        {
+            game.myQuest.map = 55;
+            game.mySys.newmap = map;
+            game.mySys.newx = x;
+            game.mySys.newy = y;
+            game.LoadNewMap();
+            game.SwitchMap();
+            game.mySys.controlmode = "Move";
+            game.myLiving[0].facing = 0;
+        }
+
         public static void ToTitleMenu(Game1 game)
         {
             for (int frame = 0; frame < 2000 && !(game.mySys.VisualEffect == 0 && game.mySys.fadescreen == 0); frame++)

@@ -5,19 +5,10 @@ namespace BoDVIIPC.Tests
 {
     public class MapTests
     {
-        // A new game, with page 0 shown in the Troll Cave.
-        static Game1 NewGame()
-        {
-            Game1 game = GameFixture.StartAtTitleMenu();
-            GameFixture.Press(game, Keys.Z);
-            GameFixture.Press(game, Keys.Z);
-            return game;
-        }
-
         [Fact]
         public void AConversationPagesToItsEndAndHandsBackControl()
         {
-            using (Game1 game = NewGame())
+            using (Game1 game = GameFixture.NewGame())
             {
                 for (int i = 0; i < 10 && game.mySys.controlmode == "Talk"; i++)
                     GameFixture.Press(game, Keys.Z);
@@ -38,7 +29,7 @@ namespace BoDVIIPC.Tests
         [Fact]
         public void AStepMovesTheHeroOneTileAndStopsAtTheMapsEdge()
         {
-            using (Game1 game = NewGame())
+            using (Game1 game = GameFixture.NewGame())
             {
                 game.mySys.controlmode = "Move";
                 int y = game.myQuest.cordinates[0];
@@ -56,19 +47,6 @@ namespace BoDVIIPC.Tests
                 Assert.Equal(0, game.mySys.scrollstage);
             }
         }
-        // Enters a map the way LetsActuallyLoad does, with the hero at (x, y) facing down.
-        static void Place(Game1 game, int map, int x, int y, int story)
-        {
-            game.myQuest.story = story;
-            game.mySys.newmap = map;
-            game.mySys.newx = x;
-            game.mySys.newy = y;
-            game.LoadNewMap();
-            game.SwitchMap();
-            game.mySys.controlmode = "Move";
-            game.myLiving[0].facing = 0;
-        }
-
         static void RunFramesUntil(Game1 game, System.Func<bool> done)
         {
             for (int frame = 0; frame < 300 && !done(); frame++)
@@ -78,9 +56,10 @@ namespace BoDVIIPC.Tests
         [Fact]
         public void WalkingOntoAWarpChangesTheMap()
         {
-            using (Game1 game = NewGame())
+            using (Game1 game = GameFixture.NewGame())
             {
-                Place(game, 0, 6, 47, 2);
+                game.myQuest.story = 2;
+                GameFixture.Place(game, 0, 6, 47);
                 GameFixture.Press(game, Keys.Down);
                 RunFramesUntil(game, () => game.myQuest.map == 2 && game.mySys.VisualEffect == 0);
                 Assert.Equal(2, game.myQuest.map);
@@ -92,9 +71,10 @@ namespace BoDVIIPC.Tests
         [Fact]
         public void ExaminingAChestGivesItsItemOnce()
         {
-            using (Game1 game = NewGame())
+            using (Game1 game = GameFixture.NewGame())
             {
-                Place(game, 0, 11, 21, 2);
+                game.myQuest.story = 2;
+                GameFixture.Place(game, 0, 11, 21);
                 int gold = game.myQuest.gold;
                 GameFixture.Press(game, Keys.Z);
                 Assert.Equal(gold + 200, game.myQuest.gold);
@@ -110,9 +90,10 @@ namespace BoDVIIPC.Tests
         [Fact]
         public void AStepCountOfZeroStartsABattleOnTheWorldMap()
         {
-            using (Game1 game = NewGame())
+            using (Game1 game = GameFixture.NewGame())
             {
-                Place(game, 2, 39, 70, 4);
+                game.myQuest.story = 4;
+                GameFixture.Place(game, 2, 39, 70);
                 Assert.NotEqual(999, game.mySys.stepsToBattle);
                 game.mySys.stepsToBattle = 2;
                 GameFixture.Press(game, Keys.Down);

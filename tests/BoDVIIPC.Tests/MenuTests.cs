@@ -8,23 +8,9 @@ namespace BoDVIIPC.Tests
         // A new game, walking in the Troll Cave.
         static Game1 NewGame()
         {
-            Game1 game = GameFixture.StartAtTitleMenu();
-            GameFixture.Press(game, Keys.Z);
-            GameFixture.Press(game, Keys.Z);
+            Game1 game = GameFixture.NewGame();
             game.mySys.controlmode = "Move";
             return game;
-        }
-
-        // The hero set down on a map as a loaded game is.
-        static void Place(Game1 game, int map, int x, int y)
-        {
-            game.myQuest.map = 55;
-            game.mySys.newmap = map;
-            game.mySys.newx = x;
-            game.mySys.newy = y;
-            game.LoadNewMap();
-            game.SwitchMap();
-            game.mySys.controlmode = "Move";
         }
 
         static void Press(Game1 game, Keys key, int times = 1)
@@ -132,7 +118,7 @@ namespace BoDVIIPC.Tests
         {
             using (Game1 game = NewGame())
             {
-                Place(game, 0, 18, 40);
+                GameFixture.Place(game, 0, 18, 40);
                 game.myQuest.gold = 777;
                 Press(game, Keys.Up);
                 for (int frame = 0; frame < 30 && game.mySys.controlmode == "Move"; frame++)
@@ -200,7 +186,7 @@ namespace BoDVIIPC.Tests
         {
             using (Game1 game = NewGame())
             {
-                Place(game, 1, 6, 7);
+                GameFixture.Place(game, 1, 6, 7);
                 game.myLiving[0].facing = 1;
                 Press(game, Keys.Z);
                 Press(game, Keys.Z);
