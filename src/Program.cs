@@ -12,10 +12,10 @@ namespace BoDVIIPC
         {
             try
             {
-                using (Game1 game = new Game1())
-                {
-                    game.Run();
-                }
+                // not disposed before the catch: on DesktopGL that shuts SDL down under the crash screen's window
+                Game1 game = new Game1();
+                game.Run();
+                game.Dispose();
             }
             catch (Exception e)
             {

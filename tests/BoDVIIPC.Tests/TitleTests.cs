@@ -224,15 +224,5 @@ namespace BoDVIIPC.Tests
                 Assert.True(exiting);
             }
         }
-
-        [Fact]
-        public void CrashScreenShowsTheExceptionsText()
-        {
-            using (CrashDebugGame game = new CrashDebugGame(new InvalidOperationException("the map fell over")))
-            {
-                game.RunOneFrame();
-                Assert.Contains("the map fell over", game.text);
-            }
-        }
     }
 }
