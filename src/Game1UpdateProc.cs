@@ -531,14 +531,16 @@ namespace BoDVIIPC
             to.CustomXMenu = from.CustomXMenu; to.CustomXFly = from.CustomXFly; to.CustomXQuitMenu = from.CustomXQuitMenu;
         }
 
-        // Customising asks for each binding in turn, starting from none.
+        // Customising asks for each binding of the device in turn, starting from none; the other device keeps its own.
         public void StartCustomizing()
         {
             mySys.whichcustomizestep = 0;
-            for (int step = 0; step < 10; step++)
-                SetKeyboardBinding(step, Keys.F24);
-            for (int step = 0; step < 6; step++)
-                SetControllerBinding(step, Buttons.RightStick);
+            if (mySys.whichcontrolcustomize == 1)
+                for (int step = 0; step < 10; step++)
+                    SetKeyboardBinding(step, Keys.F24);
+            else
+                for (int step = 0; step < 6; step++)
+                    SetControllerBinding(step, Buttons.RightStick);
             mySys.modeint = 26;
         }
 

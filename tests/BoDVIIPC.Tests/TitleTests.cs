@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Storage;
 using Xunit;
@@ -158,8 +159,21 @@ namespace BoDVIIPC.Tests
                 Assert.Equal(25, game.mySys.modeint);
                 Assert.True(game.MySettings.usecustomkeyboardcontrols);
                 Assert.Equal(Keys.F, game.MySettings.CustomConfirm);
+
+                // Then the pad, which leaves the custom keys as they are.
+                GameFixture.Press(game, Keys.L);
+                GameFixture.Press(game, Keys.F);
+                foreach (Buttons button in new[] { Buttons.A, Buttons.B, Buttons.Y, Buttons.X, Buttons.Start, Buttons.Back })
+                {
+                    game.ReadControls(new KeyboardState(), new GamePadState(Vector2.Zero, Vector2.Zero, 0, 0, button));
+                    game.UpdateMode();
+                    game.ReadControls(new KeyboardState(), new GamePadState());
+                }
+                Assert.True(game.MySettings.usecustomcontrollercontrols);
                 GameFixture.Press(game, Keys.G);
                 Assert.Equal(15, game.mySys.modeint);
+                GameFixture.Press(game, Keys.K);
+                Assert.Equal(1, game.myMenu[game.mySys.currentmenu].current);
             }
         }
 
