@@ -594,6 +594,18 @@ namespace BoDVIIPC
                 {
                     myChar[myQuest.party[a]].GroupEffect[b] = 0;
                 }
+
+                // Shield Aura (5101, then 5103) raises everyone's defences, Sword Aura (5102, then 5104) their strength.
+                for (int b = 0; b < 4; b++)
+                {
+                    for (int p = 0; p < 4; p++)
+                    {
+                        if (myChar[myQuest.party[b]].HasPassive(5101 + p) == true)
+                        {
+                            myChar[myQuest.party[a]].GroupEffect[1 + p % 2] = 3 + p / 2;
+                        }
+                    }
+                }
             }
             for (int a = 0; a < 12; a++)
             {

@@ -502,6 +502,9 @@ namespace BoDVIIPC
                     return;
                 }
             }
+            // once, after the round's last action
+            if (turn++ == turncount && EndOfRound())
+                return;
             mySys.round++;
             for (int i = 0; i < 4; i++)
             {
@@ -522,6 +525,11 @@ namespace BoDVIIPC
             if (actor >= 4)
             {
                 Monster monster = myMonster[actor - 4];
+                if (monster.Sleep != 0)
+                {
+                    BattleText(new List<string> { monster.The + " is asleep." });
+                    return;
+                }
                 lines.Add(monster.The + (a.name == "Attack" ? " attacks!" : " uses " + a.name + "!"));
                 a.target = TauntTarget();
                 for (int h = 0; h < a.hits; h++)
@@ -558,6 +566,10 @@ namespace BoDVIIPC
                 c.Defend = 1;
                 c.AddPersonalEffect(7);
             }
+            else if (a.which == 2404)
+                ApplyEffect(a, actor);
+            else if (a.which == 2313 || a.which == 1309)
+                Afflict(a, lines);
             else if (a.special == 2 || (a.hits == 0 && a.power > 0 && (a.posTarget == 2 || a.posTarget == 20)))
             {
                 if (a.special == 2)
@@ -592,7 +604,13 @@ namespace BoDVIIPC
             }
             else if (a.power > 0)
             {
-                // Rain of Fire and the summons (hits 0) strike once.
+                // Rain of Fire and the summons (hits 0) strike once now, and again at each round's end.
+                if (a.which == 2104 || a.which == 2114)
+                    myBattle.rainoffirepower = a.power;
+                if (a.which == 2310)
+                    myBattle.callbats = a.power;
+                if (a.which == 2311)
+                    myBattle.callwolves = a.power;
                 for (int h = 0; h < Math.Max(a.hits, 1) && !AllDown(true); h++)
                 {
                     AimHit(a);
@@ -637,7 +655,74 @@ namespace BoDVIIPC
                 a.target = living[0];
         }
 
-        // The stances, cries and cleansing that the True* methods and Cure read.
+        // At a round's end Regenerate heals each hero standing, and Rain of Fire and the summons strike each monster standing.
+        public bool EndOfRound()
+        {
+            List<string> lines = new List<string>();
+            for (int t = 0; t < 4; t++)
+            {
+                Character c = myChar[myQuest.party[t]];
+                if (ActorHP(t) > 0 && c.Regenerate > 0 && c.HP < c.TrueMaxHP())
+                {
+                    int heal = Math.Min(c.Regenerate, c.TrueMaxHP() - c.HP);
+                    c.GainHP(heal);
+                    lines.Add(c.name + " regenerates " + heal + " HP.");
+                }
+            }
+            int[] powers = { myBattle.rainoffirepower, myBattle.callbats, myBattle.callwolves };
+            string[] names = { "Rain of Fire", "The bats", "The wolves" };
+            for (int p = 0; p < 3; p++)
+            {
+                if (powers[p] == 0 || AllDown(true))
+                    continue;
+                for (int t = 0; t < 12; t++)
+                {
+                    if (myMonster[t].name != "")
+                        myMonster[t].LoseHP(powers[p]);
+                }
+                lines.Add(names[p] + " strikes each enemy for " + powers[p] + " damage.");
+            }
+            if (lines.Count == 0)
+                return false;
+            BattleText(lines);
+            return true;
+        }
+
+        // Death fells and Sleep puts to sleep each monster, with its resistance as the chance.
+        internal void Afflict(Attack a, List<string> lines)
+        {
+            for (int t = 0; t < 12; t++)
+            {
+                Monster m = myMonster[t];
+                if (m.name == "" || m.HP == 0)
+                    continue;
+                if (rand.NextDouble() >= (a.which == 2313 ? m.DeathRes : m.SleepRes))
+                    lines.Add(m.The + " is not affected.");
+                else if (a.which == 2313)
+                {
+                    m.HP = 0;
+                    lines.Add(m.The + " is defeated!");
+                }
+                else
+                {
+                    m.Sleep = 1;
+                    lines.Add(m.The + " falls asleep.");
+                }
+            }
+        }
+
+        // What PersonalEffect[0] holds for the stances, Blessing and Heroics; another effect there moves to a free slot.
+        static readonly int[] StanceEffects = { 2, 3, 4, 11, 12, 13, 14 };
+
+        internal void SetStance(Character c, int stance)
+        {
+            int held = c.PersonalEffect[0];
+            c.PersonalEffect[0] = stance;
+            if (held != 0 && Array.IndexOf(StanceEffects, held) < 0)
+                c.AddPersonalEffect(held);
+        }
+
+        // The stances, cries, blessings, regeneration and cleansing that the True* methods, the round's end and Cure read.
         internal void ApplyEffect(Attack a, int actor)
         {
             for (int t = 0; t < 4; t++)
@@ -647,10 +732,16 @@ namespace BoDVIIPC
                     continue;
                 switch (a.which)
                 {
-                    case 1105: ally.PersonalEffect[0] = 11; break;
-                    case 1111: ally.PersonalEffect[0] = 12; break;
-                    case 1106: ally.PersonalEffect[0] = 13; break;
-                    case 1112: ally.PersonalEffect[0] = 14; break;
+                    case 1105: SetStance(ally, 11); break;
+                    case 1111: SetStance(ally, 12); break;
+                    case 1106: SetStance(ally, 13); break;
+                    case 1112: SetStance(ally, 14); break;
+                    case 1203: SetStance(ally, 2); break;
+                    case 2115: SetStance(ally, 3); break;
+                    case 4003: ally.AddPersonalEffect(4003); break;
+                    case 4006: ally.AddPersonalEffect(6); break;
+                    case 4007: ally.AddPersonalEffect(4007); break;
+                    case 2404: ally.Regenerate = a.power; break;
                     case 2105: ally.GroupEffect[1] = 1; break;
                     case 2111: ally.GroupEffect[1] = 2; break;
                     case 2106: ally.GroupEffect[2] = 1; break;

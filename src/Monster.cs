@@ -400,6 +400,7 @@ namespace BoDVIIPC {
 			A = "An " + name;
 		}
 		public void LoseHP(int loss) {
+			Sleep = 0; // a hit wakes a sleeping monster
 			if (loss > this.HP) {
 				this.HP = 0;
 			}

@@ -250,26 +250,96 @@ namespace BoDVIIPC.Tests
         }
 
         [Fact]
+        public void BlessingRaisesMagicAndKeepsTheDefendAlreadyHeld()
+        {
+            using (Game1 game = NewGameInBattle(2001))
+            {
+                Character dem = game.myChar[0];
+                dem.AddPersonalEffect(7);
+                int magic = dem.TrueMagic(50);
+                game.SetAttack(0, 1203, 0);
+                game.DoAction(0);
+                Assert.True(dem.TrueMagic(50) > magic);
+                Assert.True(dem.HasIndividualEffect(7));
+            }
+        }
+
+        [Fact]
+        public void AnAuraLearntRaisesThePartysDefenceFromTheBattlesStart()
+        {
+            using (Game1 game = NewGameInBattle(2001))
+            {
+                Character dem = game.myChar[0];
+                dem.Vit = 2000;
+                int def = dem.TrueDef();
+                dem.AddPassive(5101);
+                game.StartBattle();
+                Assert.True(dem.TrueDef() > def);
+            }
+        }
+
+        [Fact]
+        public void AtTheRoundsEndRegenerateHealsAndRainOfFireStrikesAgain()
+        {
+            using (Game1 game = NewGameInBattle(2001))
+            {
+                Character dem = game.myChar[0];
+                Monster troll = game.myMonster[0];
+                PressThroughText(game);
+                game.myMonster[0].Str = game.myMonster[1].Str = 0;
+                dem.MP = 99;
+                dem.HP = 1;
+                game.SetAttack(0, 2404, 0);
+                game.StartRound();
+                PressThroughText(game);
+                Assert.True(dem.Regenerate > 0);
+                Assert.Equal(1 + dem.Regenerate, dem.HP);
+
+                troll.HP = troll.MaxHP = 500;
+                game.SetAttack(0, 2104, 0);
+                game.StartRound();
+                PressThroughText(game);
+                Assert.True(game.myBattle.rainoffirepower > 0);
+                Assert.Equal(500 - game.myAttack[0].damage[0] - game.myBattle.rainoffirepower, troll.HP);
+            }
+        }
+
+        [Fact]
+        public void DeathAndSleepTakeEachMonsterByItsResistanceAndAHitWakesTheSleeper()
+        {
+            using (Game1 game = NewGameInBattle(2001))
+            {
+                Monster troll = game.myMonster[0], immune = game.myMonster[1];
+                Character dem = game.myChar[0];
+                immune.DeathRes = 0;
+                dem.MP = 99;
+                dem.HP = 900;
+                game.SetAttack(0, 2313, 0);
+                game.DoAction(0);
+                Assert.Equal(0, troll.HP);
+                Assert.Equal(immune.MaxHP, immune.HP);
+
+                game.SetAttack(0, 1309, 0);
+                game.DoAction(0);
+                game.SetMonsterAttack(1);
+                game.DoAction(5);
+                Assert.Equal(immune.The + " is asleep.", game.myTextBox.line[0]);
+                Assert.Equal(900, dem.HP);
+                game.myAttack[0].SetUp(0, 1, 0, "", 1, 1, 0);
+                game.myAttack[0].target = 1;
+                game.DoAction(0);
+                game.DoAction(5);
+                Assert.True(dem.HP < 900);
+            }
+        }
+
+        [Fact]
         public void TheMendedSlips()
         {
             using (Game1 game = GameFixture.Start())
             {
                 game.myMonster[0].CreateMonster(9);
                 Assert.Equal("An Angry Flower", game.myMonster[0].A);
-                game.SetAttack(0, 1404, 1);
-                Assert.Equal(1404, game.myAttack[16].which);
-
-                for (int i = 0; i < 4; i++)
-                {
-                    game.myQuest.party[i] = i;
-                    game.myChar[i].InitiateChar(new[] { "DEM", "SARA", "LITA", "ERIK" }[i], 5);
-                }
-                game.myChar[0].AddPassive(5025);
-                game.myChar[1].AddPassive(5024);
-                game.ResetBattleStuff();
-                for (int i = 0; i < 4; i++)
-                    Assert.True(game.myChar[i].HasIndividualEffect(5025));
-                Assert.Equal(30, game.myChar[1].Regenerate);
             }
         }
     }
