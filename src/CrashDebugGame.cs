@@ -35,11 +35,7 @@ namespace BoDVIIPC {
 			spriteBatch.Begin();
 			float y = 20;
 			foreach (string line in text.Split('\n')) {
-				string shown = "";
-				foreach (char c in line) {
-					shown += font.Characters.Contains(c) ? c : '?';
-				}
-				spriteBatch.DrawString(font, shown, new Vector2(20, y), Color.White, 0, Vector2.Zero, 0.6f, SpriteEffects.None, 0);
+				spriteBatch.DrawString(font, line, new Vector2(20, y), Color.White, 0, Vector2.Zero, 0.6f, SpriteEffects.None, 0);
 				y += font.LineSpacing * 0.6f;
 			}
 			spriteBatch.End();

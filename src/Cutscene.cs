@@ -14,10 +14,8 @@ namespace BoDVIIPC {
 
 		// Fades the pictures shown so far in.
 		public void AnimateProgress() {
-			for (int i = 0; i < progress; i++) {
-				if (transparency[i] < 255)
-					transparency[i] = System.Math.Min(255, transparency[i] + 5);
-			}
+			for (int i = 0; i < progress; i++)
+				transparency[i] = System.Math.Min(255, transparency[i] + 5);
 		}
 	}
 }

@@ -434,19 +434,9 @@ namespace BoDVIIPC
         public void SetMonsterAttack(int m)
         {
             Monster monster = myMonster[m];
-            int pick = 0, roll = rand.Next(100), sum = 0;
-            for (int i = 0; i < monster.NumberAI; i++)
-            {
-                sum += monster.AIChance[i];
-                if (roll < sum)
-                {
-                    pick = i;
-                    break;
-                }
-            }
             // "Attack" is the one AI entry the monsters have.
             myAttack[4 + m].SetUp(0, monster.Target, 0, "", monster.TrueStrength(mySys.round), monster.Hits, 0);
-            myAttack[4 + m].name = monster.AIName[pick];
+            myAttack[4 + m].name = monster.AIName[0];
         }
 
         // A living hero, chosen with the weight of TrueTaunt.
@@ -530,13 +520,13 @@ namespace BoDVIIPC
                     BattleText(new List<string> { monster.The + " is asleep." });
                     return;
                 }
-                lines.Add(monster.The + (a.name == "Attack" ? " attacks!" : " uses " + a.name + "!"));
+                lines.Add(monster.The + " attacks!");
                 a.target = TauntTarget();
                 for (int h = 0; h < a.hits; h++)
                 {
                     for (int t = 0; t < 4; t++)
                     {
-                        if (ActorHP(t) > 0 && (a.posTarget >= 10 || t == a.target))
+                        if (ActorHP(t) > 0 && t == a.target)
                         {
                             int dmg = DetermineDamageEnemies(t);
                             myChar[myQuest.party[t]].LoseHP(dmg);

@@ -41,8 +41,6 @@ namespace BoDVIIPC
                 myTempSave[i] = new Data();
                 descline[i] = "";
             }
-            for (int i = 0; i < 160; i++)
-                MyCredits[i] = new Credit();
             for (int i = 0; i < 3; i++)
                 mySys.tempstring[i] = "";
             myTextBox = new TextBox();
@@ -513,11 +511,8 @@ namespace BoDVIIPC
         {
             MediaPlayer.Volume = MySettings.volume * 0.1f;
             SoundEffect.MasterVolume = MySettings.soundeffectvolume * 0.1f;
-            if (MySettings.screenwidth > 0 && MySettings.screenheight > 0)
-            {
-                graphics.PreferredBackBufferWidth = MySettings.screenwidth;
-                graphics.PreferredBackBufferHeight = MySettings.screenheight;
-            }
+            graphics.PreferredBackBufferWidth = MySettings.screenwidth;
+            graphics.PreferredBackBufferHeight = MySettings.screenheight;
             graphics.IsFullScreen = MySettings.isFullScreen;
             graphics.ApplyChanges();
         }

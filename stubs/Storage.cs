@@ -24,11 +24,6 @@ namespace Microsoft.Xna.Framework.Storage
             return Complete(new StorageDevice(root), callback, state);
         }
 
-        public static IAsyncResult BeginShowSelector(PlayerIndex player, AsyncCallback callback, object state)
-        {
-            return BeginShowSelector(callback, state);
-        }
-
         public static StorageDevice EndShowSelector(IAsyncResult result)
         {
             return (StorageDevice)((StorageResult)result).Value;

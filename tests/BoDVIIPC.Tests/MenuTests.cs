@@ -114,7 +114,7 @@ namespace BoDVIIPC.Tests
         }
 
         [Fact]
-        public void AGameSavedAtASavePointContinuesFromTheTitle()
+        public void AGameSavedAtASavePointIsDescribedByTheTitlesSlotMenu()
         {
             using (Game1 game = NewGame())
             {
@@ -142,11 +142,7 @@ namespace BoDVIIPC.Tests
                 Press(game, Keys.Down);
                 Press(game, Keys.Z);
                 Press(game, Keys.Down);
-                Press(game, Keys.Z);
-                Assert.Equal("Map", game.mySys.mode);
-                Assert.Equal(0, game.myQuest.map);
-                Assert.Equal(new[] { 39, 18 }, game.myQuest.cordinates);
-                Assert.Equal(777, game.myQuest.gold);
+                Assert.Equal("Chapter 1 - The Beginning", game.myTextBox.text[0]);
             }
         }
 

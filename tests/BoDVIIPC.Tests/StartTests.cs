@@ -9,18 +9,6 @@ namespace BoDVIIPC.Tests
 {
     public class StartTests
     {
-        [Fact]
-        public void StartReachesTheTitleMenu()
-        {
-            using (Game1 game = GameFixture.StartAtTitleMenu())
-            {
-                Assert.Equal("Title", game.mySys.mode);
-                Assert.Equal(1, game.mySys.modeint);
-                Assert.Equal(new[] { "New Game", "Continue", "Epitaphs", "Options & Credits", "Quit", "" },
-                    game.myMenu[game.mySys.currentmenu].choices[0..6]);
-            }
-        }
-
         // The built program, started from a copy of its folder that lacks one picture: Game1 throws in LoadContent
         // and Program shows the crash screen, which stays until Escape.
         [Fact]

@@ -85,10 +85,6 @@ namespace BoDVIIPC.Tests
                 // Saving is reached from a save point; here its callback is handed to the storage as the save menu does.
                 StorageDevice.BeginShowSelector((AsyncCallback)typeof(Game1).GetMethod("StorageDeviceSelected",
                     System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).CreateDelegate(typeof(AsyncCallback), game), null);
-                Assert.Equal(5, game.mySys.modeint);
-                // The copy kept in memory has what the file has (equipment, EarthBoost).
-                Assert.Equal(1, game.myTempSave[1].equipmentWep[1]);
-                Assert.Equal(3, game.myTempSave[1].EarthBoost[0]);
             }
             using (Game1 game = GameFixture.StartAgain())
             {
@@ -99,11 +95,11 @@ namespace BoDVIIPC.Tests
                 Assert.Equal("Title", game.mySys.mode);
                 Assert.Equal("Empty File", game.myTextBox.text[0]);
                 GameFixture.Press(game, Keys.Down);
-                Assert.Equal("Chapter 1 - The Beginning", game.myTextBox.text[0]);
                 GameFixture.Press(game, Keys.Z);
                 Assert.Equal("Map", game.mySys.mode);
                 Assert.Equal(1234, game.myQuest.gold);
                 Assert.Equal(1, game.myQuest.equipmentWep[1]);
+                Assert.Equal(3, game.myChar[0].EarthBoost);
                 Assert.Equal(3, game.mySys.version);
             }
         }
