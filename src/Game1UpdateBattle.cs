@@ -521,27 +521,19 @@ namespace BoDVIIPC
                     return;
                 }
                 lines.Add(monster.The + " attacks!");
-                a.target = TauntTarget();
-                for (int h = 0; h < a.hits; h++)
+                int target = a.target = TauntTarget();
+                Character hero = myChar[myQuest.party[target]];
+                for (int h = 0; h < a.hits && hero.HP > 0; h++)
                 {
-                    for (int t = 0; t < 4; t++)
-                    {
-                        if (ActorHP(t) > 0 && t == a.target)
-                        {
-                            int dmg = DetermineDamageEnemies(t);
-                            myChar[myQuest.party[t]].LoseHP(dmg);
-                            a.damage[t] += dmg;
-                        }
-                    }
+                    int dmg = DetermineDamageEnemies(target);
+                    hero.LoseHP(dmg);
+                    a.damage[target] += dmg;
                 }
-                for (int t = 0; t < 4; t++)
+                if (a.damage[target] > 0)
                 {
-                    if (a.damage[t] > 0)
-                    {
-                        // a monster's hit breaks the party's combo
-                        mySys.combo = 0;
-                        lines.Add(myChar[myQuest.party[t]].name + " takes " + a.damage[t] + " damage." + (ActorHP(t) == 0 ? " " + myChar[myQuest.party[t]].name + " falls!" : ""));
-                    }
+                    // a monster's hit breaks the party's combo
+                    mySys.combo = 0;
+                    lines.Add(hero.name + " takes " + a.damage[target] + " damage." + (hero.HP == 0 ? " " + hero.name + " falls!" : ""));
                 }
                 mySys.VisualEffect = 5;
                 mySys.VisualEffectCount = 0;
