@@ -310,7 +310,7 @@ namespace BoDVIIPC
         public Boolean HasIndividualEffect(int whicheffect)
         {
             Boolean result = false;
-            for (int a = 0; a < 20; a++)
+            for (int a = 0; a < 50; a++)
             {
                 if (PersonalEffect[a] == whicheffect)
                 {
@@ -340,7 +340,7 @@ namespace BoDVIIPC
         public Boolean HasPassive(int whichpassive)
         {
             Boolean result = false;
-            for (int a = 0; a < 20; a++)
+            for (int a = 0; a < 50; a++)
             {
                 if (Passive[a] == whichpassive)
                 {
@@ -763,13 +763,13 @@ namespace BoDVIIPC
                     DefPower += 10;
                     EquippedBy = "DEM"; // only Dem can use
                     ArmorName = "Bronze Shield";
-                    EquipmentCost = 60;
+                    EquipmentCost += 60;
                     break;
                 case 21:
                     DefPower += 40;
                     EquippedBy = "DEM";
                     ArmorName = "Iron Shield";
-                    EquipmentCost = 90;
+                    EquipmentCost += 90;
                     break;
                 case 22:
                     MagPower += 20;
@@ -777,14 +777,14 @@ namespace BoDVIIPC
                     MDefPower += 30;
                     EquippedBy = "DEM";
                     ArmorName = "Mirror Shield";
-                    EquipmentCost = 140;
+                    EquipmentCost += 140;
                     break;
                 case 23:
                     StrPower += 20;
                     DefPower += 60;
                     EquippedBy = "DEM";
                     ArmorName = "Energy Shield";
-                    EquipmentCost = 10000;
+                    EquipmentCost += 10000;
                     break;
                 case 24:
                     StrPower += 30;
@@ -793,7 +793,7 @@ namespace BoDVIIPC
                     MDefPower += 40;
                     EquippedBy = "DEM";
                     ArmorName = "Aegis";
-                    EquipmentCost = 10;
+                    EquipmentCost += 10;
                     break;
                 #endregion
                 #region Sara
@@ -801,28 +801,28 @@ namespace BoDVIIPC
                     DefPower += 10;
                     EquippedBy = "SARA"; // only Sara can use
                     ArmorName = "Pretty Ring";
-                    EquipmentCost = 40;
+                    EquipmentCost += 40;
                     break;
                 case 26:
                     StrPower += 50;
                     DefPower += 20;
                     EquippedBy = "SARA";
                     ArmorName = "Strong Ring";
-                    EquipmentCost = 270;
+                    EquipmentCost += 270;
                     break;
                 case 27:
                     HPPower += 50;
                     DefPower += 30;
                     EquippedBy = "SARA";
                     ArmorName = "Health Ring";
-                    EquipmentCost = 600;
+                    EquipmentCost += 600;
                     break;
                 case 28:
                     AgiPower += 50;
                     DefPower += 40;
                     EquippedBy = "SARA";
                     ArmorName = "Speed Ring";
-                    EquipmentCost = 700;
+                    EquipmentCost += 700;
                     break;
                 case 29:
                     MPPower += 50;
@@ -830,7 +830,7 @@ namespace BoDVIIPC
                     DefPower += 50;
                     EquippedBy = "SARA";
                     ArmorName = "Magic Ring";
-                    EquipmentCost = 10;
+                    EquipmentCost += 10;
                     break;
                 #endregion
 
@@ -841,7 +841,7 @@ namespace BoDVIIPC
                     MDefPower += 10;
                     EquippedBy = "LITA"; // only Lita can use
                     ArmorName = "Glasses";
-                    EquipmentCost = 100;
+                    EquipmentCost += 100;
                     break;
                 case 31:
                     MagPower += 20;
@@ -849,7 +849,7 @@ namespace BoDVIIPC
                     MDefPower += 20;
                     EquippedBy = "LITA";
                     ArmorName = "Geek Glasses";
-                    EquipmentCost = 600;
+                    EquipmentCost += 600;
                     break;
                 case 32:
                     MagPower += 40;
@@ -857,7 +857,7 @@ namespace BoDVIIPC
                     MDefPower += 30;
                     EquippedBy = "LITA";
                     ArmorName = "Heart Glasses";
-                    EquipmentCost = 1200;
+                    EquipmentCost += 1200;
                     break;
                 case 33:
                     MagPower += 60;
@@ -865,7 +865,7 @@ namespace BoDVIIPC
                     MDefPower += 40;
                     EquippedBy = "LITA";
                     ArmorName = "Cute Glasses";
-                    EquipmentCost = 18000;
+                    EquipmentCost += 18000;
                     break;
                 case 34:
                     MagPower += 80;
@@ -873,7 +873,7 @@ namespace BoDVIIPC
                     MDefPower += 50;
                     EquippedBy = "LITA";
                     ArmorName = "IQ Glasses";
-                    EquipmentCost = 10;
+                    EquipmentCost += 10;
                     break;
 
                 #endregion
@@ -883,31 +883,31 @@ namespace BoDVIIPC
                     DefPower += 20;
                     EquippedBy = "ERIK"; // only Erik can use
                     ArmorName = "Suit";
-                    EquipmentCost = 1000;
+                    EquipmentCost += 1000;
                     break;
                 case 36:
                     DefPower += 40;
                     EquippedBy = "ERIK";
                     ArmorName = "Fancy Suit";
-                    EquipmentCost = 3000;
+                    EquipmentCost += 3000;
                     break;
                 case 37:
                     DefPower += 60;
                     EquippedBy = "ERIK";
                     ArmorName = "Silver Suit";
-                    EquipmentCost = 8000;
+                    EquipmentCost += 8000;
                     break;
                 case 38:
                     DefPower += 80;
                     EquippedBy = "ERIK";
                     ArmorName = "Gold Suit";
-                    EquipmentCost = 60000;
+                    EquipmentCost += 60000;
                     break;
                 case 39:
                     DefPower += 100;
                     EquippedBy = "ERIK";
                     ArmorName = "Platinum Suit";
-                    EquipmentCost = 150000;
+                    EquipmentCost += 150000;
                     break;
                     #endregion
             }
@@ -1316,6 +1316,7 @@ namespace BoDVIIPC
             Blind = 0;//is the character affected by blind or not
             Sleep = 0;//is the character affected by sleep or not
             Seal = 0;//is the character affected by seal or not
+            Curse = 0;
             Hits = 1; //how many hits the character attacks with per turn
             HitsPower = 0; //how many hits the character can attack with
             Target = 1; //how many people does the character target on a normal attack

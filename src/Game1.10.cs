@@ -443,7 +443,7 @@ namespace BoDVIIPC
             // Open a storage container.
             if (device != null)
             {
-                using (StorageContainer container = OpenContainer(device, "Cthulhu Saves the World"))
+                using (StorageContainer container = OpenContainer(device, "Breath of Death VII"))
                 {
                     filename = "Epitaph";
                     if (container.FileExists(filename) == true)
@@ -452,7 +452,7 @@ namespace BoDVIIPC
                         {
                             using (BinaryReader reader = new BinaryReader(stream))
                             {
-                                for (int i = 0; i < 20; i++)
+                                for (int i = 0; i < 40; i++)
                                 {
                                     myTempEpitaph.achievements[i] = reader.ReadInt32();
                                 }
@@ -462,17 +462,17 @@ namespace BoDVIIPC
                     }
                     else
                     {
-                        for (int i = 0; i < 20; i++)
+                        for (int i = 0; i < 40; i++)
                         {
                             myTempEpitaph.achievements[i] = 0;
                         }
                         myTempEpitaph.topscore = 0;
                     }
-                    for (int i = 0; i < 20; i++)
+                    for (int i = 0; i < 40; i++)
                     {
-                        if (myEpitaph.achievements[i] == 1)
+                        if (myEpitaph.achievements[i] > myTempEpitaph.achievements[i])
                         {
-                            myTempEpitaph.achievements[i] = 1;
+                            myTempEpitaph.achievements[i] = myEpitaph.achievements[i];
                         }
                     }
                     if (myEpitaph.topscore > myTempEpitaph.topscore)
@@ -484,7 +484,7 @@ namespace BoDVIIPC
                     {
                         using (BinaryWriter writer = new BinaryWriter(stream))
                         {
-                            for (int i = 0; i < 20; i++)
+                            for (int i = 0; i < 40; i++)
                             {
                                 writer.Write(myTempEpitaph.achievements[i]);
                             }

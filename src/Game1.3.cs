@@ -54,7 +54,7 @@ namespace BoDVIIPC
                         break;
                     }
                     string[] word = new string[myTextBox.text[i].Length];
-                    for (int j = myTextBox.endSpot; j < myTextBox.text[i].Length; j++)
+                    for (int j = 0; j < myTextBox.text[i].Length; j++)
                     {
                         word[j] = myTextBox.text[i].Substring(j, 1);
                     }
@@ -200,7 +200,7 @@ namespace BoDVIIPC
                         break;
                     }
                     string[] word = new string[myTextBox.text[i].Length];
-                    for (int j = myTextBox.endSpot; j < myTextBox.text[i].Length; j++)
+                    for (int j = 0; j < myTextBox.text[i].Length; j++)
                     {
                         word[j] = myTextBox.text[i].Substring(j, 1);
                     }

@@ -1676,7 +1676,7 @@ namespace BoDVIIPC
                 for (n = 0; n < 12; n++)
                     myMonster[n].Reset();
 
-                AddMonster(3000);
+                AddMonster(mySys.testingmonster);
             }
 
             int totalSize = 0;

@@ -632,7 +632,10 @@ namespace BoDVIIPC
                     living.Add(i);
             }
             if (a.posTarget == 100)
+            {
+                mySys.lastrand = living.IndexOf(a.target);
                 a.target = living[LetsRandom(living.Count)];
+            }
             else if (a.target > 11 || myMonster[a.target].HP == 0 || myMonster[a.target].name == "")
                 a.target = living[0];
         }

@@ -42,6 +42,7 @@ namespace BoDVIIPC
                 case 1:
                 case 2:
                 case 3:
+                case 4:
                 case 5:
                 case 29:
                     UpdateSave(choice);

@@ -167,7 +167,7 @@ namespace BoDVIIPC {
 		}
 		public bool HasIndividualEffect(int whicheffect) {
 			bool hasbuff = false;
-			for (int count = 0; count < 20; count++) {
+			for (int count = 0; count < 50; count++) {
 				if (PersonalEffect[count] == whicheffect) {
 					hasbuff = true;
 				}
@@ -176,7 +176,7 @@ namespace BoDVIIPC {
 		}
 		public bool HasPassive(int whichpassive) {
 			bool haspassive = false;
-			for (int count = 0; count < 20; count++) {
+			for (int count = 0; count < 50; count++) {
 				if (Passive[count] == whichpassive) {
 					haspassive = true;
 				}

@@ -549,6 +549,7 @@ namespace BoDVIIPC
         {
             //Set our X1 and Y1
             ResetBox();
+            name = nam;
             text[0] = textA;
             text[1] = textB;
             text[2] = textC;
@@ -4728,7 +4729,7 @@ namespace BoDVIIPC
                     Change("U-Bovinator", "Attention! All crewmembers found to be asssisting the intruders will be vaporized! The preparations for the invasion of this puny world must not be interrupted! That is all.");
                     break;
                 case 1262:
-                    Change("", "Umi", "Those monsters! They even kill their own kind.");
+                    Change("Umi", "Those monsters! They even kill their own kind.");
                     break;
                 case 1263:
                     Change("Cthulhu Angry", "Angels, you must take this ship down! The future of humanity depends on it!");

@@ -70,6 +70,8 @@ namespace BoDVIIPC.Tests
                 Assert.Equal(1, game.myChar[0].WeaponNumber);
                 Assert.Equal("Iron Sword", game.myChar[0].WeaponName);
                 Assert.True(game.myChar[0].TrueStrength() > strength);
+                // The Iron Sword's cost and the Bronze Shield's.
+                Assert.Equal(80 + 60, game.myChar[0].EquipmentCost);
             }
         }
 

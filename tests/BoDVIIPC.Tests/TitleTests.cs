@@ -109,6 +109,16 @@ namespace BoDVIIPC.Tests
         {
             using (Game1 game = GameFixture.StartAtTitleMenu())
             {
+                // An epitaph written by CreateEpitaph is read back at the next start.
+                game.myEpitaph.achievements[0] = 2;
+                StorageDevice.BeginShowSelector((AsyncCallback)typeof(Game1).GetMethod("CreateEpitaph",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).CreateDelegate(typeof(AsyncCallback), game), null);
+            }
+            using (Game1 game = GameFixture.StartAgain())
+            {
+                GameFixture.ToTitleMenu(game);
+                Assert.Equal(1, game.mySys.modeint);
+                Assert.Equal(2, game.myEpitaph.achievements[0]);
                 Choose(game, 2);
                 Assert.Equal(8, game.mySys.modeint);
                 GameFixture.Press(game, Keys.X);
