@@ -16,14 +16,14 @@ namespace BoDVIIPC
              {
                 SamplerState interpolate = new SamplerState();
                 interpolate.Filter = TextureFilter.Point;
-                float wconstant = (float)GraphicsDevice.PresentationParameters.BackBufferWidth / (float)1280;
+                float wconstant = (float)GraphicsDevice.PresentationParameters.BackBufferWidth / 1280;
                 wconstant = wconstant * 10;
-                float hconstant = (float)GraphicsDevice.PresentationParameters.BackBufferHeight / (float)720;
+                float hconstant = (float)GraphicsDevice.PresentationParameters.BackBufferHeight / 720;
                 hconstant = hconstant * 10;
        wconstant = (float)Math.Ceiling(wconstant);
        wconstant = (wconstant / 10);
        hconstant = (float)Math.Ceiling(hconstant);
-       hconstant = (float)(hconstant / 10);
+       hconstant = (hconstant / 10);
                 spriteBatch.Begin(SpriteSortMode.Immediate,BlendState.AlphaBlend,SamplerState.PointClamp, null, null,null,Matrix.CreateScale(wconstant,hconstant,1f));
                 GraphicsDevice.Clear(Color.Black);
 
