@@ -1110,47 +1110,47 @@ int yoffmove = 0;
                         {
                             if(i + myQuest.cordinates[0] - 8 >= 0 && j + myQuest.cordinates[1] - 13 >= 0 && i + myQuest.cordinates[0] - 8 < myDungeon.mapheight[myQuest.map] && j + myQuest.cordinates[1] - 13 < myDungeon.mapwidth[myQuest.map])
                             {
-                      int pastremainder = myDungeon.map[myQuest.map][i + myQuest.cordinates[0] - 8,j + myQuest.cordinates[1] - 13] % 50;
-                      int futurefloat = myDungeon.map[myQuest.map][i + myQuest.cordinates[0] - 8,j + myQuest.cordinates[1] - 13] / 50;
+                      int tileColumn = myDungeon.map[myQuest.map][i + myQuest.cordinates[0] - 8,j + myQuest.cordinates[1] - 13] % 50;
+                      int tileRow = myDungeon.map[myQuest.map][i + myQuest.cordinates[0] - 8,j + myQuest.cordinates[1] - 13] / 50;
                        if(mySys.loadedmap == 0 && SpCurrentMapA != null)
                        {
                           if(mySys.VisualEffect != 1 && mySys.VisualEffect != 2)
                           {
-                              if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][futurefloat * 50 + pastremainder] == 1)
+                              if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][tileRow * 50 + tileColumn] == 1)
                               {
-                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * pastremainder + mySys.whichanimate, 16 * futurefloat, 16, 16), Color.White);
+                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * tileColumn + mySys.whichanimate, 16 * tileRow, 16, 16), Color.White);
                               }
                               else{
-                                  if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][futurefloat * 50 + pastremainder] == 2)
+                                  if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][tileRow * 50 + tileColumn] == 2)
                                   {
                                       if(mySys.whichanimate == 0)
                                       {
-                                   spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * pastremainder, 16 * futurefloat, 16, 16), Color.White);
+                                   spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * tileColumn, 16 * tileRow, 16, 16), Color.White);
                                       }
                                       else{
-                                   spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(0, 16 * (futurefloat + 1) , 16, 16), Color.White);
+                                   spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(0, 16 * (tileRow + 1) , 16, 16), Color.White);
                                       }
                                   }
                                   else{
-                              spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * pastremainder, 16 * futurefloat, 16, 16), Color.White);
+                              spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * tileColumn, 16 * tileRow, 16, 16), Color.White);
                                   }
                               }
                           }
                           else{
                             if(mySys.VisualEffect == 1 || mySys.VisualEffect == 2)
                           {
-                              if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][futurefloat * 50 + pastremainder] == 1)
+                              if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][tileRow * 50 + tileColumn] == 1)
                               {
-                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * pastremainder + xMod, 16 * futurefloat + xMod, 8-xMod*2, 8-xMod*2), Color.White);
-                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * pastremainder + xMod + 8, 16 * futurefloat + xMod, 8 - xMod*2, 8 - xMod*2), Color.White);
-                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * pastremainder + xMod, 16 * futurefloat + xMod + 8, 8-xMod*2, 8-xMod*2), Color.White);
-                         spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * pastremainder + xMod + 8, 16 * futurefloat + xMod + 8, 8 - xMod*2, 8 - xMod*2), Color.White);
+                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * tileColumn + xMod, 16 * tileRow + xMod, 8-xMod*2, 8-xMod*2), Color.White);
+                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * tileColumn + xMod + 8, 16 * tileRow + xMod, 8 - xMod*2, 8 - xMod*2), Color.White);
+                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * tileColumn + xMod, 16 * tileRow + xMod + 8, 8-xMod*2, 8-xMod*2), Color.White);
+                         spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * tileColumn + xMod + 8, 16 * tileRow + xMod + 8, 8 - xMod*2, 8 - xMod*2), Color.White);
                               }
                               else{
-                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * pastremainder + xMod, 16 * futurefloat + xMod, 8-xMod*2, 8-xMod*2), Color.White);
-                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * pastremainder + xMod + 8, 16 * futurefloat + xMod, 8 - xMod*2, 8 - xMod*2), Color.White);
-                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * pastremainder + xMod, 16 * futurefloat + xMod + 8, 8-xMod*2, 8-xMod*2), Color.White);
-                         spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * pastremainder + xMod + 8, 16 * futurefloat + xMod + 8, 8 - xMod*2, 8 - xMod*2), Color.White);
+                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * tileColumn + xMod, 16 * tileRow + xMod, 8-xMod*2, 8-xMod*2), Color.White);
+                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * tileColumn + xMod + 8, 16 * tileRow + xMod, 8 - xMod*2, 8 - xMod*2), Color.White);
+                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * tileColumn + xMod, 16 * tileRow + xMod + 8, 8-xMod*2, 8-xMod*2), Color.White);
+                         spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * tileColumn + xMod + 8, 16 * tileRow + xMod + 8, 8 - xMod*2, 8 - xMod*2), Color.White);
                               }
                           }
                           }
@@ -1162,43 +1162,43 @@ int yoffmove = 0;
                           if(mySys.VisualEffect != 1 && mySys.VisualEffect != 2)
                           {
                            mySys.testvalues[0] = myQuest.map;
-                                 mySys.testvalues[1] = futurefloat;
-                                  mySys.testvalues[2] = pastremainder;
-                              if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][futurefloat * 50 + pastremainder] == 1)
+                                 mySys.testvalues[1] = tileRow;
+                                  mySys.testvalues[2] = tileColumn;
+                              if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][tileRow * 50 + tileColumn] == 1)
                               {
-                            spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * pastremainder + mySys.whichanimate, 16 * futurefloat, 16, 16), Color.White);
+                            spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * tileColumn + mySys.whichanimate, 16 * tileRow, 16, 16), Color.White);
                               }
                               else{
-                                  if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][futurefloat * 50 + pastremainder] == 2)
+                                  if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][tileRow * 50 + tileColumn] == 2)
                                   {
                                       if(mySys.whichanimate == 0)
                                       {
-                                   spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * pastremainder, 16 * futurefloat, 16, 16), Color.White);
+                                   spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * tileColumn, 16 * tileRow, 16, 16), Color.White);
                                       }
                                       else{
-                                   spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(0, 16 * (futurefloat + 1) , 16, 16), Color.White);
+                                   spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(0, 16 * (tileRow + 1) , 16, 16), Color.White);
                                       }
                                   }
                                   else{
-                              spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * pastremainder, 16 * futurefloat, 16, 16), Color.White);
+                              spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * tileColumn, 16 * tileRow, 16, 16), Color.White);
                                   }
                               }
                           }
                           else{
                             if(mySys.VisualEffect == 1 || mySys.VisualEffect == 2)
                           {
-                              if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][futurefloat * 50 + pastremainder] == 1)
+                              if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][tileRow * 50 + tileColumn] == 1)
                               {
-                            spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * pastremainder + xMod, 16 * futurefloat + xMod, 8-xMod*2, 8-xMod*2), Color.White);
-                            spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * pastremainder + xMod + 8, 16 * futurefloat + xMod, 8 - xMod*2, 8 - xMod*2), Color.White);
-                            spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * pastremainder + xMod, 16 * futurefloat + xMod + 8, 8-xMod*2, 8-xMod*2), Color.White);
-                         spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * pastremainder + xMod + 8, 16 * futurefloat + xMod + 8, 8 - xMod*2, 8 - xMod*2), Color.White);
+                            spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * tileColumn + xMod, 16 * tileRow + xMod, 8-xMod*2, 8-xMod*2), Color.White);
+                            spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * tileColumn + xMod + 8, 16 * tileRow + xMod, 8 - xMod*2, 8 - xMod*2), Color.White);
+                            spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * tileColumn + xMod, 16 * tileRow + xMod + 8, 8-xMod*2, 8-xMod*2), Color.White);
+                         spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * tileColumn + xMod + 8, 16 * tileRow + xMod + 8, 8 - xMod*2, 8 - xMod*2), Color.White);
                               }
                               else{
-                            spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * pastremainder + xMod, 16 * futurefloat + xMod, 8-xMod*2, 8-xMod*2), Color.White);
-                            spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * pastremainder + xMod + 8, 16 * futurefloat + xMod, 8 - xMod*2, 8 - xMod*2), Color.White);
-                            spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * pastremainder + xMod, 16 * futurefloat + xMod + 8, 8-xMod*2, 8-xMod*2), Color.White);
-                         spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * pastremainder + xMod + 8, 16 * futurefloat + xMod + 8, 8 - xMod*2, 8 - xMod*2), Color.White);
+                            spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * tileColumn + xMod, 16 * tileRow + xMod, 8-xMod*2, 8-xMod*2), Color.White);
+                            spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove, 24, 24), new Rectangle(16 * tileColumn + xMod + 8, 16 * tileRow + xMod, 8 - xMod*2, 8 - xMod*2), Color.White);
+                            spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * tileColumn + xMod, 16 * tileRow + xMod + 8, 8-xMod*2, 8-xMod*2), Color.White);
+                         spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove + 24, i*48 - 48 + yoffmove + 24, 24, 24), new Rectangle(16 * tileColumn + xMod + 8, 16 * tileRow + xMod + 8, 8 - xMod*2, 8 - xMod*2), Color.White);
                               }
                           }
                           }
@@ -1233,18 +1233,18 @@ int yoffmove = 0;
                                         }
                                            }
 
-                                     int pastremainder = myDungeon.map[myQuest.map][tileJ,tileI] % 50;
-                      int futurefloat = myDungeon.map[myQuest.map][tileJ,tileI] / 50;
+                                     int tileColumn = myDungeon.map[myQuest.map][tileJ,tileI] % 50;
+                      int tileRow = myDungeon.map[myQuest.map][tileJ,tileI] / 50;
 
                        if(mySys.loadedmap == 0 && SpCurrentMapA != null)
                        {
 
-                              if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][futurefloat * 50 + pastremainder] == 1)
+                              if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][tileRow * 50 + tileColumn] == 1)
                               {
-                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * pastremainder + mySys.whichanimate, 16 * futurefloat, 16, 16), Color.White);
+                            spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * tileColumn + mySys.whichanimate, 16 * tileRow, 16, 16), Color.White);
                               }
                               else{
-                              spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * pastremainder, 16 * futurefloat, 16, 16), Color.White);
+                              spriteBatch.Draw(SpCurrentMapA, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * tileColumn, 16 * tileRow, 16, 16), Color.White);
                               }
 
                       
@@ -1252,12 +1252,12 @@ int yoffmove = 0;
                           else{
                              if(SpCurrentMapB != null)
                              {
-                              if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][futurefloat * 50 + pastremainder] == 1)
+                              if(myDungeon.animated[myDungeon.tilemap[myQuest.map]][tileRow * 50 + tileColumn] == 1)
                               {
-                           spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * pastremainder + mySys.whichanimate, 16 * futurefloat, 16, 16), Color.White);
+                           spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * tileColumn + mySys.whichanimate, 16 * tileRow, 16, 16), Color.White);
                               }
                               else{
-                              spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * pastremainder, 16 * futurefloat, 16, 16), Color.White);
+                              spriteBatch.Draw(SpCurrentMapB, new Rectangle(j*48 - 48 + mapmove, i*48 - 48 + yoffmove, 48, 48), new Rectangle(16 * tileColumn, 16 * tileRow, 16, 16), Color.White);
                               }
                              }
                              
