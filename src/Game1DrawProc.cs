@@ -1210,31 +1210,31 @@ int yoffmove = 0;
                                     if(myQuest.map == 94)
                                     {
                                         
-                                        int tileI = j + myQuest.cordinates[1] - 13;
-                                        int tileJ = i + myQuest.cordinates[0] - 8;
-                                        if(tileI < 0)
+                                        int mapColumn = j + myQuest.cordinates[1] - 13;
+                                        int mapRow = i + myQuest.cordinates[0] - 8;
+                                        if(mapColumn < 0)
                                         {
-                                            tileI = myDungeon.mapwidth[myQuest.map] + tileI;
+                                            mapColumn = myDungeon.mapwidth[myQuest.map] + mapColumn;
                                         }
                                         else{
-                                        if(tileI >= myDungeon.mapwidth[myQuest.map])
+                                        if(mapColumn >= myDungeon.mapwidth[myQuest.map])
                                         {
-                                            tileI = tileI - myDungeon.mapwidth[myQuest.map];
+                                            mapColumn = mapColumn - myDungeon.mapwidth[myQuest.map];
                                         }
                                         }
-                                         if(tileJ < 0)
+                                         if(mapRow < 0)
                                         {
-                                            tileJ = myDungeon.mapheight[myQuest.map] + tileJ;
+                                            mapRow = myDungeon.mapheight[myQuest.map] + mapRow;
                                         }
                                            else{
-                                        if(tileJ >= myDungeon.mapheight[myQuest.map])
+                                        if(mapRow >= myDungeon.mapheight[myQuest.map])
                                         {
-                                            tileJ = tileJ - myDungeon.mapheight[myQuest.map];
+                                            mapRow = mapRow - myDungeon.mapheight[myQuest.map];
                                         }
                                            }
 
-                                     int tileColumn = myDungeon.map[myQuest.map][tileJ,tileI] % 50;
-                      int tileRow = myDungeon.map[myQuest.map][tileJ,tileI] / 50;
+                                     int tileColumn = myDungeon.map[myQuest.map][mapRow,mapColumn] % 50;
+                      int tileRow = myDungeon.map[myQuest.map][mapRow,mapColumn] / 50;
 
                        if(mySys.loadedmap == 0 && SpCurrentMapA != null)
                        {
