@@ -453,13 +453,13 @@ namespace BoDVIIPC
                                 spriteBatch.Draw(SpLevelUp, new Vector2(226, 235), Color.White);
                                 else{
                                     spriteBatch.Draw(SpLevelUp, new Vector2(mySys.VisualEffectCount, 235), Color.White);
-                                    int calculatedWidth = 987 + (int)(mySys.VisualEffectCount * 1.1);
-                                                       if(calculatedWidth < 1280)
+                                    int victoryX = 987 + (int)(mySys.VisualEffectCount * 1.1);
+                                                       if(victoryX < 1280)
                                                        {
 
                                 if(mySys.VisualEffectCount > 0)
                                 {
-                                          spriteBatch.Draw(SpVictory, new Vector2(calculatedWidth, 235), Color.White);
+                                          spriteBatch.Draw(SpVictory, new Vector2(victoryX, 235), Color.White);
                                 }
                                 else
                           spriteBatch.Draw(SpVictory, new Vector2(987 + mySys.VisualEffectCount , 235), Color.White);
@@ -597,59 +597,59 @@ namespace BoDVIIPC
                                                    }
                                 if((mySys.currentmenu % 4) == 3)
                                 {
-                                    int targetSize = 0;
+                                    int targetX = 0;
                                       if(myAttack[ua].posTarget != 1000)
                                             {
-                             targetSize = myMonster[mySys.validtarget[myMenu[mySys.currentmenu].current + myMenu[mySys.currentmenu].topChoice]].coordinate;
+                             targetX = myMonster[mySys.validtarget[myMenu[mySys.currentmenu].current + myMenu[mySys.currentmenu].topChoice]].coordinate;
                 switch(myMonster[mySys.validtarget[myMenu[mySys.currentmenu].current + myMenu[mySys.currentmenu].topChoice]].size)
                     {
                         case 0:
-                            targetSize = targetSize + 20;
+                            targetX = targetX + 20;
                             break;
                             case 1:
-                            targetSize = targetSize + 70;
+                            targetX = targetX + 70;
                             break;
                             case 2:
-                            targetSize = targetSize + 170;
+                            targetX = targetX + 170;
                             break;
                             case 3:
-                            targetSize = targetSize + 370;
+                            targetX = targetX + 370;
                             break;
                     }
                     if(mySys.whichanimate == 0)
                     {
-                        spriteBatch.Draw(SpTargetA,new Rectangle(targetSize, 320, 59,59), Color.White);
+                        spriteBatch.Draw(SpTargetA,new Rectangle(targetX, 320, 59,59), Color.White);
                     }
                         else{
-                        spriteBatch.Draw(SpTargetB,new Rectangle(targetSize, 320, 59,59), Color.White);
+                        spriteBatch.Draw(SpTargetB,new Rectangle(targetX, 320, 59,59), Color.White);
                             }
                 }
                 else
                 {
                     for(int i = 0; i < myBattle.groupsize[myMenu[mySys.currentmenu].current + myMenu[mySys.currentmenu].topChoice]; i++)
                     {
-                        targetSize = myMonster[myBattle.grouplocations[myMenu[mySys.currentmenu].current + myMenu[mySys.currentmenu].topChoice,i]].coordinate;
+                        targetX = myMonster[myBattle.grouplocations[myMenu[mySys.currentmenu].current + myMenu[mySys.currentmenu].topChoice,i]].coordinate;
                 switch(myMonster[myBattle.grouplocations[myMenu[mySys.currentmenu].current + myMenu[mySys.currentmenu].topChoice,i]].size)
                     {
                         case 0:
-                            targetSize = targetSize + 20;
+                            targetX = targetX + 20;
                             break;
                             case 1:
-                            targetSize = targetSize + 70;
+                            targetX = targetX + 70;
                             break;
                             case 2:
-                            targetSize = targetSize + 170;
+                            targetX = targetX + 170;
                             break;
                             case 3:
-                            targetSize = targetSize + 370;
+                            targetX = targetX + 370;
                             break;
                     }
                     if(mySys.whichanimate == 0)
                     {
-                        spriteBatch.Draw(SpTargetA,new Rectangle(targetSize, 320, 59,59), Color.White);
+                        spriteBatch.Draw(SpTargetA,new Rectangle(targetX, 320, 59,59), Color.White);
                     }
                         else{
-                        spriteBatch.Draw(SpTargetB,new Rectangle(targetSize, 320, 59,59), Color.White);
+                        spriteBatch.Draw(SpTargetB,new Rectangle(targetX, 320, 59,59), Color.White);
                             }
                     }
                 }
