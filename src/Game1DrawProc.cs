@@ -566,17 +566,17 @@ namespace BoDVIIPC
                     {
                         DrawMenu();
                         int yMod = 0;
-                    int ua = 0;
+                    int partySlot = 0;
                     int noWho = 0;
-                     yMod = (int)font.MeasureString(myChar[myQuest.party[ua]].name).X + 40;
+                     yMod = (int)font.MeasureString(myChar[myQuest.party[partySlot]].name).X + 40;
     
-                     ua = mySys.currentmenu / 4;
+                     partySlot = mySys.currentmenu / 4;
                      if(mySys.modeint == 12)
                     {
                         noWho = mySys.levelupwho;
                     }
                      else{
-                                     noWho = myQuest.party[ua];
+                                     noWho = myQuest.party[partySlot];
                                }
                         DrawRectangle(146,450,106,104, 0);
                                                    if(myChar[noWho].name == "DEM")
@@ -598,7 +598,7 @@ namespace BoDVIIPC
                                 if((mySys.currentmenu % 4) == 3)
                                 {
                                     int targetX = 0;
-                                      if(myAttack[ua].posTarget != 1000)
+                                      if(myAttack[partySlot].posTarget != 1000)
                                             {
                              targetX = myMonster[mySys.validtarget[myMenu[mySys.currentmenu].current + myMenu[mySys.currentmenu].topChoice]].coordinate;
                 switch(myMonster[mySys.validtarget[myMenu[mySys.currentmenu].current + myMenu[mySys.currentmenu].topChoice]].size)
