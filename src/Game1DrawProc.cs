@@ -567,31 +567,31 @@ namespace BoDVIIPC
                         DrawMenu();
                         int yMod = 0;
                     int partySlot = 0;
-                    int noWho = 0;
+                    int whichChar = 0;
                      yMod = (int)font.MeasureString(myChar[myQuest.party[partySlot]].name).X + 40;
     
                      partySlot = mySys.currentmenu / 4;
                      if(mySys.modeint == 12)
                     {
-                        noWho = mySys.levelupwho;
+                        whichChar = mySys.levelupwho;
                     }
                      else{
-                                     noWho = myQuest.party[partySlot];
+                                     whichChar = myQuest.party[partySlot];
                                }
                         DrawRectangle(146,450,106,104, 0);
-                                                   if(myChar[noWho].name == "DEM")
+                                                   if(myChar[whichChar].name == "DEM")
                                                    {
                                                        spriteBatch.Draw(SpDemP1, new Rectangle(149, 452, 100, 100), Color.White);
                                                    }
-                                                   if(myChar[noWho].name == "SARA")
+                                                   if(myChar[whichChar].name == "SARA")
                                                    {
                                                        spriteBatch.Draw(SpSaraP1, new Rectangle(149, 452, 100, 100), Color.White);
                                                    }
-                                                   if(myChar[noWho].name == "ERIK")
+                                                   if(myChar[whichChar].name == "ERIK")
                                                    {
                                                        spriteBatch.Draw(SpErikP1, new Rectangle(149, 452, 100, 100), Color.White);
                                                    }
-                                                   if(myChar[noWho].name == "LITA")
+                                                   if(myChar[whichChar].name == "LITA")
                                                    {
                                                        spriteBatch.Draw(SpLitaP1, new Rectangle(149, 452, 100, 100), Color.White);
                                                    }
@@ -1550,26 +1550,26 @@ else{
                     }
                     if(mySys.modeint == 13)
                     { 
-                        int noWho = 49;
+                        int whichChar = 49;
                      for(int i = 0; i < 50; i++)
                      {
                      if(myChar[i].name == myMenu[0].myChoice)
                      {
-                         noWho = i;
+                         whichChar = i;
                      }
                      }
-                     if(noWho == 1 & mySys.gamemode == 5)
+                     if(whichChar == 1 & mySys.gamemode == 5)
                     {
-                        noWho = 10;
+                        whichChar = 10;
                     }
 
                      switch(myMenu[1].current)
                     {
                         case 0:
-                            EquipmentDescriptions(2, myChar[noWho].WeaponName);
+                            EquipmentDescriptions(2, myChar[whichChar].WeaponName);
                             break;
                         case 1:
-                            EquipmentDescriptions(3, myChar[noWho].ArmorName);
+                            EquipmentDescriptions(3, myChar[whichChar].ArmorName);
                             break;
                     }
 
