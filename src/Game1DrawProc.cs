@@ -1433,8 +1433,8 @@ int yoffmove = 0;
                              DrawRectangle(880 , 390, 200, 60, 0);
                              DrawText(font, "Gold", new Vector2(925,330), Color.White);
                              String goldText = System.Convert.ToString(myQuest.gold);
-                             Vector2 callMeasure = font.MeasureString(goldText);
-                             int textWidth = (int)callMeasure.X;
+                             Vector2 textSize = font.MeasureString(goldText);
+                             int textWidth = (int)textSize.X;
                              DrawText(font, goldText,new Vector2(1070 - textWidth,390), Color.White);
 
                              //draw controls
@@ -1483,8 +1483,8 @@ int yoffmove = 0;
                              DrawRectangle(885 , 285, 265, 60, 0);
                              
                              String potionText = System.Convert.ToString(myQuest.healthpotion);
-                             Vector2 callMeasure = font.MeasureString(potionText);
-                             int textWidth = (int)callMeasure.X;
+                             Vector2 textSize = font.MeasureString(potionText);
+                             int textWidth = (int)textSize.X;
                              DrawText(font,"Potions x ",new Vector2(897,290),Color.White);
                              DrawText(font,potionText,new Vector2(1133 - textWidth,290),Color.White);
 
@@ -1492,14 +1492,14 @@ int yoffmove = 0;
                             DrawText(font,"Gold",new Vector2(977,380),Color.White);
                             DrawRectangle(885 , 435, 265, 60, 0);
                              potionText = System.Convert.ToString(myQuest.gold);
-                             callMeasure = font.MeasureString(potionText);
-                             textWidth = (int)callMeasure.X;
+                             textSize = font.MeasureString(potionText);
+                             textWidth = (int)textSize.X;
                              DrawText(font,potionText,new Vector2(1133 - textWidth,438),Color.White);
 
                              string sPrintNow = LocationName();
                     
-                    callMeasure = font.MeasureString(sPrintNow);
-                     textWidth = (int)callMeasure.X;
+                    textSize = font.MeasureString(sPrintNow);
+                     textWidth = (int)textSize.X;
                     DrawRectangle(630 - textWidth/2, 570, textWidth+20, 60, 0);
                     DrawText(font, sPrintNow,new Vector2(640 - textWidth/2, 575), Color.White);
 
