@@ -1482,26 +1482,26 @@ int yoffmove = 0;
                              DrawRectangle(885, 135,265,60,0);
                              DrawRectangle(885 , 285, 265, 60, 0);
                              
-                             String potionText = System.Convert.ToString(myQuest.healthpotion);
-                             Vector2 textSize = font.MeasureString(potionText);
+                             String amountText = System.Convert.ToString(myQuest.healthpotion);
+                             Vector2 textSize = font.MeasureString(amountText);
                              int textWidth = (int)textSize.X;
                              DrawText(font,"Potions x ",new Vector2(897,290),Color.White);
-                             DrawText(font,potionText,new Vector2(1133 - textWidth,290),Color.White);
+                             DrawText(font,amountText,new Vector2(1133 - textWidth,290),Color.White);
 
                             DrawRectangle(885 , 375, 265, 60, 0);
                             DrawText(font,"Gold",new Vector2(977,380),Color.White);
                             DrawRectangle(885 , 435, 265, 60, 0);
-                             potionText = System.Convert.ToString(myQuest.gold);
-                             textSize = font.MeasureString(potionText);
+                             amountText = System.Convert.ToString(myQuest.gold);
+                             textSize = font.MeasureString(amountText);
                              textWidth = (int)textSize.X;
-                             DrawText(font,potionText,new Vector2(1133 - textWidth,438),Color.White);
+                             DrawText(font,amountText,new Vector2(1133 - textWidth,438),Color.White);
 
-                             string sPrintNow = LocationName();
+                             string locationText = LocationName();
                     
-                    textSize = font.MeasureString(sPrintNow);
+                    textSize = font.MeasureString(locationText);
                      textWidth = (int)textSize.X;
                     DrawRectangle(630 - textWidth/2, 570, textWidth+20, 60, 0);
-                    DrawText(font, sPrintNow,new Vector2(640 - textWidth/2, 575), Color.White);
+                    DrawText(font, locationText,new Vector2(640 - textWidth/2, 575), Color.White);
 
                               if(mySys.reputationdisplay == 999)
                              {
