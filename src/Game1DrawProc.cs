@@ -1538,7 +1538,7 @@ else{
                     {
                         LetsTalk();
                     }
-                    if(mySys.modeint >= 7 && mySys.modeint <= 11)
+                    if(mySys.modeint >= (int)GC.statpage1 && mySys.modeint <= (int)GC.passivepage)
                     {
                         LetsStatus();
                     }
