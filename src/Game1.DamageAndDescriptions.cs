@@ -571,20 +571,20 @@ namespace BoDVIIPC
                     temp = System.Convert.ToString(myChar[myQuest.party[i]].name);
                     stringSize = font.MeasureString(temp);
                     length = (int)stringSize.X;
-                    DrawText(font, myChar[myQuest.party[i]].name, new Vector2((float)(h_start + i * 180 + (180 - length) / 2 + mySys.shakex), (float)(v_start - 2 + mySys.shakey)), battleTextColor);
+                    DrawText(font, myChar[myQuest.party[i]].name, new Vector2(h_start + i * 180 + (180 - length) / 2 + mySys.shakex, v_start - 2 + mySys.shakey), battleTextColor);
 
-                    DrawText(font, "H", new Vector2((float)(h_start + 10 + i * 180 + mySys.shakex), (float)(v_start + 47 + mySys.shakey)), battleTextColor);
-                    DrawText(font, "M", new Vector2((float)(h_start + 10 + i * 180 + mySys.shakex), (float)(v_start + 87 + mySys.shakey)), battleTextColor);
+                    DrawText(font, "H", new Vector2(h_start + 10 + i * 180 + mySys.shakex, v_start + 47 + mySys.shakey), battleTextColor);
+                    DrawText(font, "M", new Vector2(h_start + 10 + i * 180 + mySys.shakex, v_start + 87 + mySys.shakey), battleTextColor);
 
                     temp = System.Convert.ToString(myChar[myQuest.party[i]].HP);
                     stringSize = font.MeasureString(temp);
                     length = (int)stringSize.X;
-                    DrawText(font, temp, new Vector2((float)(h_start + 165 + i * 180 - length + mySys.shakex), (float)(v_start + 47 + mySys.shakey)), battleTextColor);
+                    DrawText(font, temp, new Vector2(h_start + 165 + i * 180 - length + mySys.shakex, v_start + 47 + mySys.shakey), battleTextColor);
 
                     temp = System.Convert.ToString(myChar[myQuest.party[i]].MP);
                     stringSize = font.MeasureString(temp);
                     length = (int)stringSize.X;
-                    DrawText(font, temp, new Vector2((float)(h_start + 165 + i * 180 - length + mySys.shakex), (float)(v_start + 87 + mySys.shakey)), battleTextColor);
+                    DrawText(font, temp, new Vector2(h_start + 165 + i * 180 - length + mySys.shakex, v_start + 87 + mySys.shakey), battleTextColor);
                 }
             }
         }
