@@ -575,7 +575,7 @@ namespace BoDVIIPC
             DrawText(font, temptext, new Vector2(980 - xmover, 150 + 111), Color.White);
             #endregion
             #region Page 1 ########################################################################
-            int jage;
+            int row;
             switch (mySys.modeint)
             {
                 case (int)GC.statpage1:
@@ -649,24 +649,24 @@ namespace BoDVIIPC
                     DrawText(font, "Techniques", new Vector2(465, 310), Color.White);
                     spriteBatch.Draw(SpStatusBoxDivider, new Vector2(450, 357), Color.White);
 
-                    for (jage = 0; jage < 6; jage++)
+                    for (row = 0; row < 6; row++)
                     {
-                        if (myChar[ChosenChar].TechName[mySys.page * 6 + jage] != "")
+                        if (myChar[ChosenChar].TechName[mySys.page * 6 + row] != "")
                         {
-                            temptext = myChar[ChosenChar].TechName[mySys.page * 6 + jage];
-                            DrawText(font, temptext, new Vector2(465, 357 + 37 * jage), Color.White);
+                            temptext = myChar[ChosenChar].TechName[mySys.page * 6 + row];
+                            DrawText(font, temptext, new Vector2(465, 357 + 37 * row), Color.White);
                         }
                     }
                     break;
                 case (int)GC.spellpage:
                     DrawText(font, "Spells", new Vector2(465, 310), Color.White);
                     spriteBatch.Draw(SpStatusBoxDivider, new Vector2(450, 357), Color.White);
-                    for (jage = 0; jage < 6; jage++)
+                    for (row = 0; row < 6; row++)
                     {
-                        if (myChar[ChosenChar].SpellName[mySys.page * 6 + jage] != "")
+                        if (myChar[ChosenChar].SpellName[mySys.page * 6 + row] != "")
                         {
-                            temptext = myChar[ChosenChar].SpellName[mySys.page * 6 + jage];
-                            DrawText(font, temptext, new Vector2(465, 357 + 37 * jage), Color.White);
+                            temptext = myChar[ChosenChar].SpellName[mySys.page * 6 + row];
+                            DrawText(font, temptext, new Vector2(465, 357 + 37 * row), Color.White);
                         }
                     }
                     break;
@@ -676,14 +676,14 @@ namespace BoDVIIPC
                 case (int)GC.passivepage:
                     DrawText(font, "Passive Abilities", new Vector2(465, 310), Color.White);
                     spriteBatch.Draw(SpStatusBoxDivider, new Vector2(450, 357), Color.White);
-                    for (jage = 0; jage < 6; jage++)
+                    for (row = 0; row < 6; row++)
                     {
-                        if (mySys.page * 6 + jage < 50)
+                        if (mySys.page * 6 + row < 50)
                         {
-                            if (myChar[ChosenChar].PassiveNames[mySys.page * 6 + jage] != "")
+                            if (myChar[ChosenChar].PassiveNames[mySys.page * 6 + row] != "")
                             {
-                                temptext = myChar[ChosenChar].PassiveNames[mySys.page * 6 + jage];
-                                DrawText(font, temptext, new Vector2(465, 357 + 37 * jage), Color.White);
+                                temptext = myChar[ChosenChar].PassiveNames[mySys.page * 6 + row];
+                                DrawText(font, temptext, new Vector2(465, 357 + 37 * row), Color.White);
                             }
                         }
                     }
