@@ -20,7 +20,7 @@ namespace BoDVIIPC
         public void EquipmentDescriptions(int mode, string equi)
         {
             string[] temptext = new string[5];
-            int cent = 0;
+            int nextline = 0;
 
             // Clear,
             for (int i = 0; i < 5; i++)
@@ -450,25 +450,25 @@ namespace BoDVIIPC
 
             if (temptext[2] == "")
             {
-                cent = 2;
+                nextline = 2;
             }
             else
             {
-                cent = 3;
+                nextline = 3;
             }
             if (fakeChar.EquippedBy != "")
             {
-                temptext[cent] = "Can be used by " + fakeChar.EquippedBy;
-                cent++;
+                temptext[nextline] = "Can be used by " + fakeChar.EquippedBy;
+                nextline++;
             }
             switch (mode)
             {
                 case 1:
-                    temptext[cent] = "Purchase Cost: " + Convert.ToString(fakeChar.EquipmentCost);
+                    temptext[nextline] = "Purchase Cost: " + Convert.ToString(fakeChar.EquipmentCost);
                     break;
                 case 4:
                     fakeChar.EquipmentCost = fakeChar.EquipmentCost / 3;
-                    temptext[cent] = "Sell Price: " + Convert.ToString(fakeChar.EquipmentCost);
+                    temptext[nextline] = "Sell Price: " + Convert.ToString(fakeChar.EquipmentCost);
                     break;
             }
             // Now change the textbox.
