@@ -102,7 +102,7 @@ namespace BoDVIIPC
                         }
 
 
-                        int lengthef = 0;
+                        int printwidth = 0;
 
                         for (int j = startspot; j < myTextBox.text[i].Length; j++)
                         {
@@ -112,8 +112,8 @@ namespace BoDVIIPC
                             }
                             printword += word[j];
                             stringSize = font.MeasureString(printword);
-                            lengthef = (int)stringSize.X;
-                            if (lengthef > maxLength)
+                            printwidth = (int)stringSize.X;
+                            if (printwidth > maxLength)
                             {
                                 break;
                             }
@@ -248,7 +248,7 @@ namespace BoDVIIPC
                         }
 
 
-                        int lengthef = 0;
+                        int printwidth = 0;
 
                         for (int j = startspot; j < myTextBox.text[i].Length; j++)
                         {
@@ -258,8 +258,8 @@ namespace BoDVIIPC
                             }
                             printword += word[j];
                             stringSize = font.MeasureString(printword);
-                            lengthef = (int)stringSize.X;
-                            if (lengthef > maxLength)
+                            printwidth = (int)stringSize.X;
+                            if (printwidth > maxLength)
                             {
                                 break;
                             }
@@ -877,7 +877,7 @@ namespace BoDVIIPC
                 }
 
 
-                int lengthef = 0;
+                int printwidth = 0;
 
                 for (int j = startspot; j < temp.Length; j++)
                 {
@@ -887,8 +887,8 @@ namespace BoDVIIPC
                     }
                     printword += word[j];
                     stringSize = font.MeasureString(printword);
-                    lengthef = (int)stringSize.X;
-                    if (lengthef > maxLength)
+                    printwidth = (int)stringSize.X;
+                    if (printwidth > maxLength)
                     {
                         break;
                     }
