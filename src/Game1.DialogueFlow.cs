@@ -170,7 +170,7 @@ namespace BoDVIIPC
 
         public void DialogueFlow()
         {
-            int x = mySys.page;//where the game came into the dialogue at the beginning of the method
+            int startPage = mySys.page;//where the game came into the dialogue at the beginning of the method
             int m;
             switch (mySys.page)
             {
@@ -774,7 +774,7 @@ namespace BoDVIIPC
                 default:
                     break;
             }
-            if (x != mySys.page)
+            if (startPage != mySys.page)
             {
                 mySys.finishmessage = false;
                 myTextBox.ResetBox();
