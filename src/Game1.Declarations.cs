@@ -405,8 +405,7 @@ namespace BoDVIIPC
                         Color.White);
                 }
 
-                Vector2 measurements = font.MeasureString(nametext);
-                int textlength = (int)(measurements.X);
+                int textlength = (int)(font.MeasureString(nametext).X);
 
                 if (mySys.widescreen)
                 {
