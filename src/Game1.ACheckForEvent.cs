@@ -12,35 +12,35 @@ namespace BoDVIIPC
         public void ACheckForEvent(int testx, int testy)
         {
             int whichone = 999;
-            for (int ead = 4; ead < 50; ead++)
+            for (int npc = 4; npc < 50; npc++)
             {
                 switch (myLiving[0].facing)
                 {
                     case 0:
-                        if ((myLiving[0].coordinates[0] == myLiving[ead].coordinates[0] && myLiving[0].coordinates[1] + 1 == myLiving[ead].coordinates[1]) == true)
+                        if ((myLiving[0].coordinates[0] == myLiving[npc].coordinates[0] && myLiving[0].coordinates[1] + 1 == myLiving[npc].coordinates[1]) == true)
                         {
-                            whichone = ead;
+                            whichone = npc;
                         }
                         break;
 
                     case 1:
-                        if ((myLiving[0].coordinates[0] == myLiving[ead].coordinates[0] && myLiving[0].coordinates[1] - 1 == myLiving[ead].coordinates[1]) == true)
+                        if ((myLiving[0].coordinates[0] == myLiving[npc].coordinates[0] && myLiving[0].coordinates[1] - 1 == myLiving[npc].coordinates[1]) == true)
                         {
-                            whichone = ead;
+                            whichone = npc;
                         }
                         break;
 
                     case 2:
-                        if ((myLiving[0].coordinates[0] - 1 == myLiving[ead].coordinates[0] && myLiving[0].coordinates[1] == myLiving[ead].coordinates[1]) == true)
+                        if ((myLiving[0].coordinates[0] - 1 == myLiving[npc].coordinates[0] && myLiving[0].coordinates[1] == myLiving[npc].coordinates[1]) == true)
                         {
-                            whichone = ead;
+                            whichone = npc;
                         }
                         break;
 
                     case 3:
-                        if ((myLiving[0].coordinates[0] + 1 == myLiving[ead].coordinates[0] && myLiving[0].coordinates[1] == myLiving[ead].coordinates[1]) == true)
+                        if ((myLiving[0].coordinates[0] + 1 == myLiving[npc].coordinates[0] && myLiving[0].coordinates[1] == myLiving[npc].coordinates[1]) == true)
                         {
-                            whichone = ead;
+                            whichone = npc;
                         }
                         break;
                 }
