@@ -432,16 +432,16 @@ namespace BoDVIIPC {
 		}
 		public int TrueStrength(int round) {
 			int Strength;
-			Strength = (int)System.Math.Floor((double)(Str * StrKaja));
+			Strength = (int)System.Math.Floor(Str * StrKaja);
 			round = round - 1;
 			double bal;
 			bal = 1 + (0.1f * round);
-			Strength = (int)System.Math.Floor((double)(Strength * (float)bal));
+			Strength = (int)System.Math.Floor(Strength * (float)bal);
 			return Strength;
 		}
 		public int TrueMagic(int round) {
 			int Magic;
-			Magic = (int)System.Math.Floor((double)(Mag * MagKaja));
+			Magic = (int)System.Math.Floor(Mag * MagKaja);
 			round = round - 1;
 			double bal;
 			bal = 1 + (0.1 * round);
@@ -452,7 +452,7 @@ namespace BoDVIIPC {
 			int Agility;
 			int drop;
 			drop = 1;
-			Agility = (int)System.Math.Floor((double)(Agi * AgiKaja));
+			Agility = (int)System.Math.Floor(Agi * AgiKaja);
 			if (HasIndividualEffect(1040) == true) {
 				drop = drop + 1000;
 			}
@@ -461,12 +461,12 @@ namespace BoDVIIPC {
 		}
 		public int TrueDef() {
 			int drop;
-			drop = (int)System.Math.Floor((double)(Vit * DefKaja));
+			drop = (int)System.Math.Floor(Vit * DefKaja);
 			return drop;
 		}
 		public int TrueMDef() {
 			int drop;
-			drop = (int)System.Math.Floor((double)(Will * MDefKaja));
+			drop = (int)System.Math.Floor(Will * MDefKaja);
 			return drop;
 		}
 		public void Reward(int newxp, int newgold) {
