@@ -450,24 +450,24 @@ namespace BoDVIIPC {
 		}
 		public int TrueAgi(int round) {
 			int Agility;
-			int drop;
-			drop = 1;
+			int multiplier;
+			multiplier = 1;
 			Agility = (int)System.Math.Floor(Agi * AgiKaja);
 			if (HasIndividualEffect(1040) == true) {
-				drop = drop + 1000;
+				multiplier = multiplier + 1000;
 			}
-			Agility = Agility * drop;
+			Agility = Agility * multiplier;
 			return Agility;
 		}
 		public int TrueDef() {
-			int drop;
-			drop = (int)System.Math.Floor(Vit * DefKaja);
-			return drop;
+			int Defense;
+			Defense = (int)System.Math.Floor(Vit * DefKaja);
+			return Defense;
 		}
 		public int TrueMDef() {
-			int drop;
-			drop = (int)System.Math.Floor(Will * MDefKaja);
-			return drop;
+			int MagicDefense;
+			MagicDefense = (int)System.Math.Floor(Will * MDefKaja);
+			return MagicDefense;
 		}
 		public void Reward(int newxp, int newgold) {
 			xp = newxp;
@@ -487,7 +487,7 @@ namespace BoDVIIPC {
 			xp = 1;
 			gold = 1;
 			bool prop = false;
-			bool vw = false;
+			bool vowelstart = false;
 			EarthRes = 1.15;
 			which = whichMonster;
 			if (whichMonster < 1000) {
@@ -1059,7 +1059,7 @@ namespace BoDVIIPC {
 			if (whichMonster == 3000) {
 				picture = 0;
 			}
-			Proper(prop, vw);
+			Proper(prop, vowelstart);
 			if (prop == false && name != "" && "AEIOU".IndexOf(name[0]) >= 0) VowelStart();
 			this.HP = this.MaxHP;
 		}
@@ -1067,8 +1067,8 @@ namespace BoDVIIPC {
 			HolyRes = 1.5;
 			DarkRes = 0.5;
 		}
-		public void Area(int a) {
-			switch (a) {
+		public void Area(int area) {
+			switch (area) {
 				case 0:
 					this.Reward(42, 0);
 					break;
