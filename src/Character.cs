@@ -1076,8 +1076,7 @@ namespace BoDVIIPC
             }
             result = result * spellpower / 50; // magic tends to scale with spell power.
             result = (int)(result * MagKaja);
-            int effect = PersonalEffect[0];
-            switch (effect) // magic only influenced by a "bless" spell.
+            switch (PersonalEffect[0]) // magic only influenced by a "bless" spell.
             {
                 case 2:
                     bonus += 0.5;
