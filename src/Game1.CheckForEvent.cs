@@ -99,10 +99,9 @@ namespace BoDVIIPC
                     break;
             }
             SetLocation(myQuest.map, myQuest.cordinates[1], myQuest.cordinates[0]);
-            int tupdate = myQuest.map;
             if (mySys.forcebattle == false && mySys.ascendingstatus == 0)
             {
-                switch (tupdate)
+                switch (myQuest.map)
                 {
                     case 0:
                         if (CheckLocation(6, 48))
