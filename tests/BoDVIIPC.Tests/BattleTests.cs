@@ -334,7 +334,7 @@ namespace BoDVIIPC.Tests
         }
 
         [Fact]
-        public void TheMendedSlips()
+        public void AMonsterNameStartingWithAVowelTakesAn()
         {
             using (Game1 game = GameFixture.Start())
             {
