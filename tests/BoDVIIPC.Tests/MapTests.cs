@@ -33,7 +33,7 @@ namespace BoDVIIPC.Tests
             {
                 game.mySys.controlmode = "Move";
                 int y = game.myQuest.cordinates[0];
-                game.ReadControls(new KeyboardState(Keys.Up), new Microsoft.Xna.Framework.Input.GamePadState());
+                game.ReadControls(new KeyboardState(Keys.Up), new GamePadState());
                 game.UpdateMode();
                 Assert.Equal("Up", game.mySys.scrolldirection);
                 for (int frame = 0; frame < 30 && game.mySys.scrollstage != 0; frame++)
