@@ -281,7 +281,7 @@ namespace BoDVIIPC
         // The weapons (first 0) or armour (first 20) of a list into myMenu[which], as EquipmentDescriptions' modes:
         // 0 those owned that the hero uses, 1 those the shop sells (not owned; the prizes costing 10 are found, not sold),
         // 4 those owned that no one wears. Returns how many.
-        public int ListEquipment(int which, int mode, int first, string hero)
+        public int ListEquipment(int which, int mode, int first, string heroName)
         {
             Menu menu = myMenu[which];
             menu.Reset();
@@ -297,7 +297,7 @@ namespace BoDVIIPC
                 switch (mode)
                 {
                     case 0:
-                        listed = owned && fakeChar.EquippedBy == hero;
+                        listed = owned && fakeChar.EquippedBy == heroName;
                         break;
                     case 1:
                         listed = !owned && fakeChar.EquipmentCost != 10;
