@@ -21,11 +21,11 @@ namespace BoDVIIPC
                 case 0:
                     UpdatePauseMenu(choice);
                     break;
-                case 7:
-                case 8:
-                case 9:
-                case 10:
-                case 11:
+                case (int)GC.statpage1:
+                case (int)GC.techpage:
+                case (int)GC.spellpage:
+                case (int)GC.itempage:
+                case (int)GC.passivepage:
                     UpdateStatus();
                     break;
                 case 12:
