@@ -435,9 +435,8 @@ namespace BoDVIIPC
         {
             int current = myMenu[mySys.currentmenu].current, top = myMenu[mySys.currentmenu].topChoice;
             bool rebuilt = mySys.modeint == 15;
-            string onOff = MySettings.isFullScreen ? "On" : "Off";
             ShowTitleMenu(15, "Left/Right change a setting. Cancel saves the settings.", "Controls",
-                "Music Volume " + MySettings.volume, "Sound Volume " + MySettings.soundeffectvolume, "Full Screen " + onOff,
+                "Music Volume " + MySettings.volume, "Sound Volume " + MySettings.soundeffectvolume, "Full Screen " + (MySettings.isFullScreen ? "On" : "Off"),
                 "Screen Size " + MySettings.screenwidth + "x" + MySettings.screenheight,
                 "Battle Music " + (MySettings.skipbattlemusic ? "Off" : "On"), "Bestiary", "Credits");
             if (rebuilt)
